@@ -598,6 +598,9 @@ namespace UtilitySDKLib {
         [System.Runtime.InteropServices.DispIdAttribute(18)]
         [System.Runtime.CompilerServices.MethodImplAttribute(System.Runtime.CompilerServices.MethodImplOptions.InternalCall)]
         public virtual extern void RetrieveUPDFileTimecode([System.Runtime.InteropServices.InAttribute()] [System.Runtime.InteropServices.MarshalAsAttribute(System.Runtime.InteropServices.UnmanagedType.BStr)] string bstrFilePath);
+        
+        [method: System.Runtime.CompilerServices.MethodImplAttribute(System.Runtime.CompilerServices.MethodImplOptions.InternalCall)]
+        public virtual extern event UtilitySDKLib._IUtilitySDKEvents_OnRetrieveTimeCodeProgressEventHandler OnRetrieveTimeCodeProgress;
     }
     
     /// <summary>
