@@ -306,5 +306,7 @@ namespace PASMUTILITYLib
         
         [MethodImpl(MethodImplOptions.InternalCall, MethodCodeType=MethodCodeType.Runtime)]
 	    public extern virtual int GetMessageCount([MarshalAs(UnmanagedType.BStr)] string szMessageType);
+
+        public virtual extern event _XIMessageManagerEvents_OnConditionEventHandler OnCondition;
     }
 }

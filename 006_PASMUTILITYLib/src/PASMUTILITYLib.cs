@@ -99,7 +99,7 @@ namespace PASMUTILITYLib
 	/// crosses to native code. New members may only be appended, and the explicit -1 member must
 	/// keep its value.
 	/// </summary>
-	public enum __MIDL___MIDL_itf_PASMUtility_0000_0003
+	public enum LICENSE_TYPE
 	{
 		LT_Corporate,
 		LT_Retail,
@@ -168,7 +168,7 @@ namespace PASMUTILITYLib
 	/// LS_NonDefined is 0 and LS_Activated is 4. LS_Error is pinned at -1 so that appending members
 	/// never moves it.
 	/// </summary>
-	public enum __MIDL___MIDL_itf_PASMUtility_0000_0004
+	public enum LICENSE_STATUS
 	{
 		LS_NonDefined,
 		LS_NotActivated,
@@ -179,7 +179,7 @@ namespace PASMUTILITYLib
 		LS_Error = -1
 	}
 
-	public enum __MIDL___MIDL_itf_PASMUtility_0000_0005
+	public enum FEATURE_STATUS
 	{
 		FS_ENABLED,
 		FS_DISABLED,

@@ -94,7 +94,6 @@ namespace PASMUTILITYLib
 
 
 		public void Dispose() {
-			Finalize();
 			System.GC.SuppressFinalize(this);
 		}
 	}
@@ -181,7 +180,6 @@ namespace PASMUTILITYLib
 
 
 		public void Dispose() {
-			Finalize();
 			System.GC.SuppressFinalize(this);
 		}
 	}
