@@ -240,6 +240,15 @@ namespace MediaLibraryLib
         /// </summary>
         [MethodImpl(MethodImplOptions.InternalCall), DispId(0x60020025)]
         public virtual extern void removeCollections([In, MarshalAs(UnmanagedType.Struct)] object idArr);
+        /// <summary>
+        /// The events of _IMedialibraryEvents; a handler attached here reaches
+        /// _IMedialibraryEvents_EventProvider.
+        /// </summary>
+        public virtual extern event _IMedialibraryEvents_ContainerChangeEventHandler ContainerChange;
+        public virtual extern event _IMedialibraryEvents_TagChangeEventHandler TagChange;
+        public virtual extern event _IMedialibraryEvents_FaceTagChangeEventHandler FaceTagChange;
+        public virtual extern event _IMedialibraryEvents_MediaChangeEventHandler MediaChange;
+        public virtual extern event _IMedialibraryEvents_MediaCatalogEventHandler MediaCatalog;
     }
 
     [ComImport, TypeLibType(TypeLibTypeFlags.FCanCreate), Guid("64483F48-3369-4E8B-B7A1-6488BBA8A405"), ClassInterface(ClassInterfaceType.None)]
