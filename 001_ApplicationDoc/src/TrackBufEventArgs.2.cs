@@ -33,7 +33,7 @@ namespace ApplicationDoc
     };
 
     [ComVisible(true)]    
-    public class TrackBufEventArgs : EventArgs
+    public partial class TrackBufEventArgs : EventArgs
     {
         /// <summary>
         /// The buffer array may hold several identifiers of mixed kinds in one event.

@@ -5,7 +5,7 @@ namespace ApplicationDoc
 	/// <summary>
 	/// Summary description for TrackBufEventArgs.
 	/// </summary>
-	public class TrackBufEventArgs : EventArgs
+	public partial class TrackBufEventArgs : EventArgs
 	{
 		string		m_filename;
 		string		m_strTrackBufferUUID;
