@@ -29,11 +29,11 @@ namespace PelviVel {
 
         /// <summary>
         /// The handler receives c as out, so when a handler is attached it must assign c and any
-        /// value the caller passed in is not visible to it; with no handler, c keeps the caller's
-        /// value.
+        /// value the caller passed in is not visible to it; with no handler, c is false.
         /// </summary>
-        public void OnProgress(int a, int b, ref bool c)
+        public void OnProgress(int a, int b, out bool c)
         {
+            c = false;
             if (m_OnProgressDelegate != null)
                 m_OnProgressDelegate(a, b, out c);
         }
@@ -91,10 +91,11 @@ namespace PelviVel {
 
         /// <summary>
         /// The handler gets c as out: it must set the reply and cannot read the incoming value.
-        /// With no handler, c stays as the caller passed it.
+        /// With no handler, c is 0.
         /// </summary>
-        public void OnFeedbackMsg(MBURN_MESSAGES a, int b, ref int c)
+        public void OnFeedbackMsg(MBURN_MESSAGES a, int b, out int c)
         {
+            c = 0;
             if (m_OnFeedbackMsgDelegate != null)
                 m_OnFeedbackMsgDelegate((MBURN_MESSAGES)a, b, out c);
         }
@@ -109,8 +110,9 @@ namespace PelviVel {
                 m_OnFeedbackSMsgDelegate(a, b, ref c);
         }
 
-        public void OnProgress(int a, int b, ref bool c)
+        public void OnProgress(int a, int b, out bool c)
         {
+            c = false;
             if (m_OnProgressDelegate != null)
                 m_OnProgressDelegate(a, b, out c);
         }

@@ -327,9 +327,6 @@ namespace PelviVel
 		/// </summary>
 		public void Dispose()
 		{
-			// Runs the finalization cleanup now, then SuppressFinalize keeps the collector from
-			// running it a second time.
-			Finalize();
 			System.GC.SuppressFinalize(this);
 		}
 	}
@@ -744,9 +741,6 @@ namespace PelviVel
 		/// </summary>
 		public void Dispose()
 		{
-			// Runs the finalization cleanup, then suppresses the finalizer so it does not run
-			// twice.
-			Finalize();
 			System.GC.SuppressFinalize(this);
 		}
 	}
@@ -860,9 +854,6 @@ namespace PelviVel
 		/// </summary>
 		public void Dispose()
 		{
-			// Runs the finalization cleanup, then suppresses the finalizer so it does not run
-			// twice.
-			Finalize();
 			System.GC.SuppressFinalize(this);
 		}
 	}

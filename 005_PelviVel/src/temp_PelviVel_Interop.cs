@@ -86,6 +86,27 @@ namespace PelviVel
         
         [MethodImpl(MethodImplOptions.InternalCall)]
         public virtual extern void RemoveAt([In] int index);
+
+        public virtual extern int Count
+        {
+            [MethodImpl(MethodImplOptions.InternalCall)]
+            get;
+        }
+
+        public virtual extern bool IsSynchronized
+        {
+            [MethodImpl(MethodImplOptions.InternalCall)]
+            get;
+        }
+
+        public virtual extern object SyncRoot
+        {
+            [MethodImpl(MethodImplOptions.InternalCall)]
+            get;
+        }
+
+        [MethodImpl(MethodImplOptions.InternalCall)]
+        public virtual extern void CopyTo([In] Array array, [In] int index);
     }
 
     /// <summary>
