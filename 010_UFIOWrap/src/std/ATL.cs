@@ -19,7 +19,7 @@ NativeAssignable
 	{
 		// Copying is delegated entirely to Module1; this struct holds no managed fields of its
 		// own.
-		Module1.ix(pThis, _Right); 
+		Module1.AssignAssignable(pThis, _Right); 
 	}
 
 }
@@ -42,14 +42,14 @@ NativeObject
 	[System.Runtime.CompilerServices.SpecialName]
 	public static void CopyFrom(NativeObject *pThis, NativeObject *str)
 	{
-		Module1.nw(pThis, str); 
+		Module1.AssignString(pThis, str); 
 	}
 
 	[System.Runtime.CompilerServices.SpecialName]
 	public static void Release(NativeObject *pThis)
 	{
 		// Release takes a raw pointer; the caller owns pThis and must not use it afterwards.
-		Module1.ny(pThis); 
+		Module1.ReleaseStringData((CStringRef*)pThis); 
 	}
 }
 }
