@@ -110,9 +110,9 @@ namespace ApplicationDoc
 				return null;
 			}
 
-			// Finds grid layouts at any depth, unlike the decoration and text lookups above which
+			// Finds grid containers at any depth, unlike the decoration and text lookups above which
 			// match direct children only.
-			return m_Doc.SelectNodes(parent, "descendant::" + AppDocument.s_NameSpace + ":gridlayout");
+			return m_Doc.SelectNodes(parent, "descendant::" + AppDocument.s_NameSpace + ":" + TagDefine.TagNode.gridcontainer);
 		}
 
 		public string GetElementAttribute(XmlNode node, TagDefine.TagAttribute attr)
@@ -856,11 +856,9 @@ namespace ApplicationDoc
 
 						if (chapterAttribute != null)
 						{
-							// The attributes to remove are looked up on LayoutNode, not on the
-							// scroll container.
-							ScrollContainerList[j].Attributes.Remove(LayoutNode.Attributes[TagDefine.TagAttribute.imageBody.ToString()]);
-							ScrollContainerList[j].Attributes.Remove(LayoutNode.Attributes[TagDefine.TagAttribute.trackID.ToString()]);
-							ScrollContainerList[j].Attributes.Remove(LayoutNode.Attributes[TagDefine.TagAttribute.startFrame.ToString()]);
+							ScrollContainerList[j].Attributes.Remove(ScrollContainerList[j].Attributes[TagDefine.TagAttribute.imageBody.ToString()]);
+							ScrollContainerList[j].Attributes.Remove(ScrollContainerList[j].Attributes[TagDefine.TagAttribute.trackID.ToString()]);
+							ScrollContainerList[j].Attributes.Remove(ScrollContainerList[j].Attributes[TagDefine.TagAttribute.startFrame.ToString()]);
 							// The resourcePath value is stored as trackID on the scroll container.
 							chapterAttribute = m_Doc.CreateXmlAttribute(TagDefine.TagAttribute.trackID.ToString(), chapterAttribute.Value.ToString());
 							ScrollContainerList[j].Attributes.Append(chapterAttribute);
@@ -1218,11 +1216,9 @@ namespace ApplicationDoc
 			XmlAttribute xa = node.Attributes[TagDefine.TagAttribute.id.ToString()];
 			if (xa != null)
 			{
-				// xa.ToString() is the attribute object's string, not xa.Value, so these keys are
-				// not the id values stored elsewhere.
-				if (!m_LayerIndexList.ContainsKey(xa.ToString()))
+				if (!m_LayerIndexList.ContainsKey(xa.Value))
 				{
-					m_LayerIndexList.Add(xa.ToString(), layer);
+					m_LayerIndexList.Add(xa.Value, layer);
 				}
 			}
 
@@ -1937,18 +1933,16 @@ namespace ApplicationDoc
 							++i;
 						}
 
-						// Content pages here are counted with the chapter holder count, not the
-						// content grid size used above.
-						i = i / sclist.Count;
+						i = i / InfoListNumPerPage;
 
 						chapterinpagenum += i;
-						if ((ContentNode.ChildNodes.Count - (sclist.Count * i)) > 0)
+						if ((ContentNode.ChildNodes.Count - (InfoListNumPerPage * i)) > 0)
 						{
 							chapterinpagenum++;
 						}
-
-						++contnetPageNum;
 					}
+
+					++contnetPageNum;
 				}
 
 				++yearPageNum;
