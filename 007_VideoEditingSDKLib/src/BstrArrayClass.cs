@@ -87,5 +87,25 @@ namespace VideoEditingSDKLib
     public virtual extern void Remove([MarshalAs(UnmanagedType.Struct), In] object value);
     [MethodImpl(MethodImplOptions.InternalCall, MethodCodeType=MethodCodeType.Runtime)]
     public virtual extern void RemoveAt([In] int index);
+    extern object IList.this[int index] { get; set; }
+    extern bool IList.IsReadOnly { get; }
+    extern bool IList.IsFixedSize { get; }
+    [MethodImpl(MethodImplOptions.InternalCall, MethodCodeType=MethodCodeType.Runtime)]
+    public virtual extern void CopyTo([In] Array array, [In] int index);
+    public virtual extern int Count
+    {
+      [MethodImpl(MethodImplOptions.InternalCall, MethodCodeType=MethodCodeType.Runtime)]
+      get;
+    }
+    public virtual extern object SyncRoot
+    {
+      [MethodImpl(MethodImplOptions.InternalCall, MethodCodeType=MethodCodeType.Runtime)]
+      get;
+    }
+    public virtual extern bool IsSynchronized
+    {
+      [MethodImpl(MethodImplOptions.InternalCall, MethodCodeType=MethodCodeType.Runtime)]
+      get;
+    }
   }
 }

@@ -134,12 +134,10 @@ namespace VideoEditingSDKLib
       #region IDisposable Members
 
       /// <summary>
-      /// This runs the same cleanup as finalization, then suppresses the finalizer so that cleanup
-      /// is not run twice.
+      /// The provider declares no finalizer, so this only suppresses finalization.
       /// </summary>
       public void Dispose()
       {
-         Finalize();
          GC.SuppressFinalize(this);
       }
 
@@ -175,7 +173,6 @@ namespace VideoEditingSDKLib
 
       public void Dispose()
       {
-         Finalize();
          GC.SuppressFinalize(this);
       }
 
@@ -275,7 +272,6 @@ namespace VideoEditingSDKLib
 
       public void Dispose()
       {
-         Finalize();
          GC.SuppressFinalize(this);
       }
 
@@ -307,7 +303,6 @@ namespace VideoEditingSDKLib
 
       public void Dispose()
       {
-         Finalize();
          GC.SuppressFinalize(this);
       }
 
@@ -339,7 +334,6 @@ namespace VideoEditingSDKLib
 
       public void Dispose()
       {
-         Finalize();
          GC.SuppressFinalize(this);
       }
 
@@ -438,7 +432,6 @@ namespace VideoEditingSDKLib
 
       public void Dispose()
       {
-         Finalize();
          GC.SuppressFinalize(this);
       }
 
@@ -471,7 +464,6 @@ namespace VideoEditingSDKLib
 
       public void Dispose()
       {
-         Finalize();
          GC.SuppressFinalize(this);
       }
 
@@ -503,7 +495,6 @@ namespace VideoEditingSDKLib
 
       public void Dispose()
       {
-         Finalize();
          GC.SuppressFinalize(this);
       }
 
@@ -535,7 +526,6 @@ namespace VideoEditingSDKLib
 
       public void Dispose()
       {
-         Finalize();
          GC.SuppressFinalize(this);
       }
 

@@ -305,6 +305,23 @@ namespace VideoEditingSDKLib
 
         [MethodImpl(MethodImplOptions.InternalCall)]
         public virtual extern void RemoveAt([In] int index);
+        [MethodImpl(MethodImplOptions.InternalCall)]
+        public virtual extern void CopyTo([In] Array array, [In] int index);
+        public virtual extern int Count
+        {
+            [MethodImpl(MethodImplOptions.InternalCall)]
+            get;
+        }
+        public virtual extern object SyncRoot
+        {
+            [MethodImpl(MethodImplOptions.InternalCall)]
+            get;
+        }
+        public virtual extern bool IsSynchronized
+        {
+            [MethodImpl(MethodImplOptions.InternalCall)]
+            get;
+        }
     }
     
     [ComImport]
@@ -439,6 +456,23 @@ namespace VideoEditingSDKLib
 
         [MethodImpl(MethodImplOptions.InternalCall)]
         public virtual extern void RemoveAt([In] int index);
+        [MethodImpl(MethodImplOptions.InternalCall)]
+        public virtual extern void CopyTo([In] Array array, [In] int index);
+        public virtual extern int Count
+        {
+            [MethodImpl(MethodImplOptions.InternalCall)]
+            get;
+        }
+        public virtual extern object SyncRoot
+        {
+            [MethodImpl(MethodImplOptions.InternalCall)]
+            get;
+        }
+        public virtual extern bool IsSynchronized
+        {
+            [MethodImpl(MethodImplOptions.InternalCall)]
+            get;
+        }
     }
     
     [ComImport]

@@ -231,6 +231,26 @@ namespace VideoEditingSDKLib {
         
         [MethodImpl(MethodImplOptions.InternalCall)]
         public virtual extern void RemoveAt([In()] int index);
+        extern object System.Collections.IList.this[int index] { get; set; }
+        extern bool System.Collections.IList.IsReadOnly { get; }
+        extern bool System.Collections.IList.IsFixedSize { get; }
+        [MethodImpl(MethodImplOptions.InternalCall)]
+        public virtual extern void CopyTo([In()] Array array, [In()] int index);
+        public virtual extern int Count
+        {
+            [MethodImpl(MethodImplOptions.InternalCall)]
+            get;
+        }
+        public virtual extern object SyncRoot
+        {
+            [MethodImpl(MethodImplOptions.InternalCall)]
+            get;
+        }
+        public virtual extern bool IsSynchronized
+        {
+            [MethodImpl(MethodImplOptions.InternalCall)]
+            get;
+        }
     }
     
     /// <summary>
@@ -306,6 +326,7 @@ namespace VideoEditingSDKLib {
         [MethodImpl(MethodImplOptions.InternalCall)]
         [DispId(20)]
         public virtual extern void ShowVideoTemplateDB([In()] [ComAliasName("VideoEditingSDKLib.INT_PTR")] int hParentWnd);
+        public virtual extern event _IMakeMovieManagerEvents_MakeMovieNotifyEventHandler MakeMovieNotify;
     }
     
     [Guid("BB23346D-855A-4ED7-9E1E-8400E2BBEA15")]
@@ -392,6 +413,26 @@ namespace VideoEditingSDKLib {
         
         [MethodImpl(MethodImplOptions.InternalCall)]
         public virtual extern void RemoveAt([In()] int index);
+        extern object System.Collections.IList.this[int index] { get; set; }
+        extern bool System.Collections.IList.IsReadOnly { get; }
+        extern bool System.Collections.IList.IsFixedSize { get; }
+        [MethodImpl(MethodImplOptions.InternalCall)]
+        public virtual extern void CopyTo([In()] Array array, [In()] int index);
+        public virtual extern int Count
+        {
+            [MethodImpl(MethodImplOptions.InternalCall)]
+            get;
+        }
+        public virtual extern object SyncRoot
+        {
+            [MethodImpl(MethodImplOptions.InternalCall)]
+            get;
+        }
+        public virtual extern bool IsSynchronized
+        {
+            [MethodImpl(MethodImplOptions.InternalCall)]
+            get;
+        }
     }
     
     [Guid("DEB3395D-0F83-4DB3-9D26-86D2BAD7F7B9")]
@@ -442,5 +483,25 @@ namespace VideoEditingSDKLib {
         
         [MethodImpl(MethodImplOptions.InternalCall)]
         public virtual extern void RemoveAt([In()] int index);
+        extern object System.Collections.IList.this[int index] { get; set; }
+        extern bool System.Collections.IList.IsReadOnly { get; }
+        extern bool System.Collections.IList.IsFixedSize { get; }
+        [MethodImpl(MethodImplOptions.InternalCall)]
+        public virtual extern void CopyTo([In()] Array array, [In()] int index);
+        public virtual extern int Count
+        {
+            [MethodImpl(MethodImplOptions.InternalCall)]
+            get;
+        }
+        public virtual extern object SyncRoot
+        {
+            [MethodImpl(MethodImplOptions.InternalCall)]
+            get;
+        }
+        public virtual extern bool IsSynchronized
+        {
+            [MethodImpl(MethodImplOptions.InternalCall)]
+            get;
+        }
     }
 }

@@ -71,6 +71,9 @@ namespace VideoEditingSDKLib
 		public virtual extern void Shuttle([In] VE_PB_SPEED_RATIO eSpeed, [In] bool bStopFirst);
 		[DispId(31), MethodImpl(MethodImplOptions.InternalCall)]
 		public virtual extern void StopShuttle();
+		public virtual extern event _IPreviewEvents_PreviewPBNotifyEventHandler PreviewPBNotify;
+		public virtual extern event _IPreviewEvents_PreviewPBMENotifyEventHandler PreviewPBMENotify;
+		public virtual extern event _IPreviewEvents_PreviewPBD3DNotifyEventHandler PreviewPBD3DNotify;
 	}
 	[ComImport, ClassInterface(ClassInterfaceType.None), Guid("5B831649-90A7-418C-AE42-97F150741F41"), TypeLibType(TypeLibTypeFlags.FCanCreate)]
 	public class ProjectArrayClass : IProjectArray, ProjectArray, IProjectEnumerator, IEnumerable, IList
@@ -120,6 +123,23 @@ namespace VideoEditingSDKLib
 		public virtual extern void Remove([In, MarshalAs(UnmanagedType.Struct)] object value);
 		[MethodImpl(MethodImplOptions.InternalCall)]
 		public virtual extern void RemoveAt([In] int index);
+		[MethodImpl(MethodImplOptions.InternalCall)]
+		public virtual extern void CopyTo([In] Array array, [In] int index);
+		public virtual extern int Count
+		{
+			[MethodImpl(MethodImplOptions.InternalCall)]
+			get;
+		}
+		public virtual extern object SyncRoot
+		{
+			[MethodImpl(MethodImplOptions.InternalCall)]
+			get;
+		}
+		public virtual extern bool IsSynchronized
+		{
+			[MethodImpl(MethodImplOptions.InternalCall)]
+			get;
+		}
 	}
 	[ComImport, Guid("8C9A251A-0F73-40D0-A8DA-ADB2E3DD652A"), ComSourceInterfaces("VideoEditingSDKLib._ISmartSoundClipEvents\0\0"), ClassInterface(ClassInterfaceType.None), TypeLibType(TypeLibTypeFlags.FCanCreate)]
 	public class SmartSoundClipClass : ISmartSoundClip, SmartSoundClip, _ISmartSoundClipEvents_Event, IVAClipBase, IAudioClipBase, IClipBase

@@ -241,6 +241,26 @@ namespace VideoEditingSDKLib
 
 		[MethodImpl(MethodImplOptions.InternalCall)]
 		public virtual extern void RemoveAt([In] int index);
+		extern object System.Collections.IList.this[int index] { get; set; }
+		extern bool System.Collections.IList.IsReadOnly { get; }
+		extern bool System.Collections.IList.IsFixedSize { get; }
+		[MethodImpl(MethodImplOptions.InternalCall)]
+		public virtual extern void CopyTo([In] Array array, [In] int index);
+		public virtual extern int Count
+		{
+			[MethodImpl(MethodImplOptions.InternalCall)]
+			get;
+		}
+		public virtual extern object SyncRoot
+		{
+			[MethodImpl(MethodImplOptions.InternalCall)]
+			get;
+		}
+		public virtual extern bool IsSynchronized
+		{
+			[MethodImpl(MethodImplOptions.InternalCall)]
+			get;
+		}
 	}
 
 	/// <summary>
@@ -278,5 +298,6 @@ namespace VideoEditingSDKLib
 		[DispId(5)]
 		[return: MarshalAs(UnmanagedType.Interface)]
 		public virtual extern IAutoEditCategoryEnumerator GetCategoriesByType([In] VE_AVESTYLE_FRAMERATE eFrameRate, [In] VE_AVESTYLE_TYPE eType);
+		public virtual extern event _IAutoEditManagerEvents_AutoEditNotifyEventHandler AutoEditNotify;
 	}
 }

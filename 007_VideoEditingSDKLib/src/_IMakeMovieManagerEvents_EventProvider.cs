@@ -104,6 +104,12 @@ namespace VideoEditingSDKLib
             }
         }
         
+        event _IMakeMovieManagerEvents_MakeMovieNotifyEventHandler _IMakeMovieManagerEvents_Event.MakeMovieNotify
+        {
+            add { this.add_MakeMovieNotify(value); }
+            remove { this.remove_MakeMovieNotify(value); }
+        }
+        
         public _IMakeMovieManagerEvents_EventProvider(object TheObject)
         {
             // Throws InvalidCastException if the object is not a connection point container.

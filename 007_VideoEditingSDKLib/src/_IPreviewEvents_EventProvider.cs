@@ -221,6 +221,24 @@ namespace VideoEditingSDKLib
             }
         }
         
+        event _IPreviewEvents_PreviewPBNotifyEventHandler _IPreviewEvents_Event.PreviewPBNotify
+        {
+            add { this.add_PreviewPBNotify(value); }
+            remove { this.remove_PreviewPBNotify(value); }
+        }
+        
+        event _IPreviewEvents_PreviewPBMENotifyEventHandler _IPreviewEvents_Event.PreviewPBMENotify
+        {
+            add { this.add_PreviewPBMENotify(value); }
+            remove { this.remove_PreviewPBMENotify(value); }
+        }
+        
+        event _IPreviewEvents_PreviewPBD3DNotifyEventHandler _IPreviewEvents_Event.PreviewPBD3DNotify
+        {
+            add { this.add_PreviewPBD3DNotify(value); }
+            remove { this.remove_PreviewPBD3DNotify(value); }
+        }
+        
         /// <summary>
         /// Throws InvalidCastException if the object is not a connection point container. No lookup
         /// happens until the first add.
