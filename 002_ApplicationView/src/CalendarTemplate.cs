@@ -88,6 +88,7 @@ namespace ApplicationView
         public void SetDesignMode(bool val)
         {
             m_designMode = val;
+            UIProxy.m_designMode = val;
         }
 
         /// <summary>
@@ -108,34 +109,34 @@ namespace ApplicationView
         {
             XNode Container = null;
 
-            // Index 0 to 4 maps to background, calendar, script, menu and menu shade, in that
+            // Index 0 to 4 maps to the year, month, day, content and chapter layers, in that
             // order. Any other index returns null. A layer whose container node is missing also
             // returns null through CreateLayer.
             switch (nLayerIndex)
             {
-                // background layer
+                // year layer
                 case 0:
-                    Container = m_Adapter.GetContainer(CalendarAdapter.LayerType.LAYTYPE_BACKGROUND);
+                    Container = m_Adapter.GetContainer(CalendarAdapter.LayerType.YEAR);
                     return CreateLayer(Container);
 
-                // calendar layer
+                // month layer
                 case 1:
-                    Container = m_Adapter.GetContainer(CalendarAdapter.LayerType.LAYTYPE_CALENDAR);
+                    Container = m_Adapter.GetContainer(CalendarAdapter.LayerType.MONTH);
                     return CreateLayer(Container);
 
-                // script layer
+                // day layer
                 case 2:
-                    Container = m_Adapter.GetContainer(CalendarAdapter.LayerType.LAYTYPE_SCRIPT);
+                    Container = m_Adapter.GetContainer(CalendarAdapter.LayerType.DAY);
                     return CreateLayer(Container);
 
-                // menu layer
+                // content layer
                 case 3:
-                    Container = m_Adapter.GetContainer(CalendarAdapter.LayerType.LAYTYPE_MENU);
+                    Container = m_Adapter.GetContainer(CalendarAdapter.LayerType.CONTENT);
                     return CreateLayer(Container);
 
-                // menu layer
+                // chapter layer
                 case 4:
-                    Container = m_Adapter.GetContainer(CalendarAdapter.LayerType.LAYTYPE_MENUSHADE);
+                    Container = m_Adapter.GetContainer(CalendarAdapter.LayerType.CHAPTER);
                     return CreateLayer(Container);
 
                 default:
@@ -173,7 +174,7 @@ namespace ApplicationView
         {
             XNode backgroundNode;
 
-            backgroundNode = m_Adapter.GetContainer(CalendarAdapter.LayerType.LAYTYPE_ROOT);
+            backgroundNode = m_Adapter.GetContainer(CalendarAdapter.LayerType.LAYERROOT);
 
             // A null name leaves the current background untouched and returns false.
             if (filename == null)
@@ -211,7 +212,7 @@ namespace ApplicationView
             XNode backgroundNode;
             Rect  rect = new Rect();
 
-            backgroundNode = m_Adapter.GetContainer(CalendarAdapter.LayerType.LAYTYPE_ROOT);
+            backgroundNode = m_Adapter.GetContainer(CalendarAdapter.LayerType.LAYERROOT);
 
             // get size of background
             rect.X = 0;
@@ -219,16 +220,16 @@ namespace ApplicationView
 
             // Convert.ToInt32 returns 0 for a null string, so a missing width or height gives a
             // zero-sized track rectangle. A non-numeric value throws FormatException.
-            string strBuffer = m_Adapter.GetElementAttribute(backgroundNode, TagDefine.TagAttribute.ATTRIBUTE_WIDTH);
+            string strBuffer = m_Adapter.GetElementAttribute(backgroundNode, TagDefine.TagAttribute.width);
             rect.Width = (double)(Convert.ToInt32(strBuffer));
 
-            strBuffer = m_Adapter.GetElementAttribute(backgroundNode, TagDefine.TagAttribute.ATTRIBUTE_HEIGHT);
+            strBuffer = m_Adapter.GetElementAttribute(backgroundNode, TagDefine.TagAttribute.height);
             rect.Height = (double)(Convert.ToInt32(strBuffer));
 
 
             // Try to fetch trackid based Image first.
             strBuffer = m_Adapter.GetElementAttribute(backgroundNode,
-                                                      TagDefine.TagAttribute.ATTRIBUTE_TRACK_IMAGEBUFFER);
+                                                      TagDefine.TagAttribute.trackID);
 
             // The sources are tried in order: the cached track buffer, then the track image file,
             // then the static image file. If none gives an image, the background is cleared.
@@ -250,14 +251,14 @@ namespace ApplicationView
                 else
                 {
                     // failed to get track. Remove trackid based attribute.
-                    backgroundNode.Attributes.Remove(backgroundNode.Attributes[TagDefine.TagAttribute.ATTRIBUTE_TRACK_IMAGEBUFFER.ToString()]);
+                    backgroundNode.Attributes.Remove(backgroundNode.Attributes[TagDefine.TagAttribute.trackID.ToString()]);
                 }
             }
 
 
             // Try to fetch trackid based Image file first.
             strBuffer = m_Adapter.GetElementAttribute(backgroundNode,
-                                                      TagDefine.TagAttribute.ATTRIBUTE_TRACK_IMAGEFILE);
+                                                      TagDefine.TagAttribute.backgroundVideo);
 
             // File.Exists returns false for null or empty input, so a missing attribute takes the
             // else branch.
@@ -270,7 +271,7 @@ namespace ApplicationView
 
                 // On success the track id is stored as the image buffer attribute, so the next
                 // initialization takes the faster first branch.
-                if (GlobalUtil.GetTrackID(TypeOftrackID.TRACK_IMAGE, 
+                if (GlobalUtil.GetTrackID(TypeOftrackID.Background, 
                                              strBuffer, ref Track, ref nGenerationID, m_Doc))
                 {
                     BitmapSource BufferImg = GlobalUtil.GetTrackBuffer(ref pValue, null, ref Track,
@@ -279,7 +280,7 @@ namespace ApplicationView
 
                     m_View.Background = new ImageBrush(BufferImg);
 
-                    XmlAttribute attr = m_Doc.CreateXmlAttribute(TagDefine.TagAttribute.ATTRIBUTE_TRACK_IMAGEBUFFER.ToString(),
+                    XmlAttribute attr = m_Doc.CreateXmlAttribute(TagDefine.TagAttribute.trackID.ToString(),
                                                 Track);
                     backgroundNode.Attributes.Append(attr);
                 }
@@ -294,7 +295,7 @@ namespace ApplicationView
             {
                 // set static background
                 strBuffer = m_Adapter.GetElementAttribute(backgroundNode,
-                                                          TagDefine.TagAttribute.ATTRIBUTE_IMAGE_FILENAME);
+                                                          TagDefine.TagAttribute.image);
 
                 // image file existed
                 if (System.IO.File.Exists(strBuffer))
@@ -305,7 +306,7 @@ namespace ApplicationView
 
                     // The same conversion is applied to the plain image file so that later
                     // refreshes can go through the track buffer.
-                    if (GlobalUtil.GetTrackID(TypeOftrackID.TRACK_IMAGE, 
+                    if (GlobalUtil.GetTrackID(TypeOftrackID.Background, 
                                                  strBuffer, ref Track, ref nGenerationID, m_Doc))
                     {
                         IntPtr pValue = IntPtr.Zero;
@@ -314,7 +315,7 @@ namespace ApplicationView
                                                      new Rect(0, 0, rect.Width, rect.Height), 0,
                                                      PixelFormats.Bgra32, m_Doc);
                         m_View.Background = new ImageBrush(BufferImg);
-                        XmlAttribute attr = m_Doc.CreateXmlAttribute(TagDefine.TagAttribute.ATTRIBUTE_TRACK_IMAGEBUFFER.ToString(),
+                        XmlAttribute attr = m_Doc.CreateXmlAttribute(TagDefine.TagAttribute.trackID.ToString(),
                                                     Track);
                         backgroundNode.Attributes.Append(attr);
                     }
@@ -342,7 +343,7 @@ namespace ApplicationView
         {
             XNode backgroundNode;
 
-            backgroundNode = m_Adapter.GetContainer(CalendarAdapter.LayerType.LAYTYPE_ROOT);
+            backgroundNode = m_Adapter.GetContainer(CalendarAdapter.LayerType.LAYERROOT);
 
             //
             // Cooke up backgoround audio file
@@ -358,13 +359,13 @@ namespace ApplicationView
 
 
             string strBuffer = m_Adapter.GetElementAttribute(backgroundNode,
-                                                             TagDefine.TagAttribute.ATTRIBUTE_TRACK_BGAUDIO);
+                                                             TagDefine.TagAttribute.backgroundAudioTrcakID);
             // The background music path is converted only when no track id was stored earlier, so
             // repeated initialization does not convert twice.
             if (strBuffer == null)
             {
                 strBuffer = m_Adapter.GetElementAttribute(backgroundNode,
-                                                             TagDefine.TagAttribute.ATTRIBUTE_BACKGROUND_BGMPATH);
+                                                             TagDefine.TagAttribute.backgroundAudio);
                 if (strBuffer != null)
                 {
                     strBuffer = GlobalUtil.GetBackgroundAudioPath(strBuffer);
@@ -372,8 +373,8 @@ namespace ApplicationView
                     {                        
                         // The GetTrackID result is not checked, so the attribute is appended with
                         // whatever strTrack holds afterwards.
-                        GlobalUtil.GetTrackID(TypeOftrackID.TRACK_AUDIO, strBuffer, ref strTrack, ref nGenerationID, m_Doc);
-                        XmlAttribute attr = m_Doc.CreateXmlAttribute(TagDefine.TagAttribute.ATTRIBUTE_TRACK_BGAUDIO.ToString(),
+                        GlobalUtil.GetTrackID(TypeOftrackID.BackgroundAudio, strBuffer, ref strTrack, ref nGenerationID, m_Doc);
+                        XmlAttribute attr = m_Doc.CreateXmlAttribute(TagDefine.TagAttribute.backgroundAudioTrcakID.ToString(),
                                                     strTrack);
                         backgroundNode.Attributes.Append(attr);
                     }
@@ -389,11 +390,11 @@ namespace ApplicationView
             // The general click sound path is resolved once and serves as the fallback for both
             // the button click and the menu click sound. It stays null if its file does not exist.
             string strClickTrack = m_Adapter.GetElementAttribute(backgroundNode,
-                                                            TagDefine.TagAttribute.ATTRIBUTE_TRACK_CLICKAUDIO);
+                                                            TagDefine.TagAttribute.buttonSoundTrcakID);
             if (strClickTrack == null)
             {
                 strClickAudio = m_Adapter.GetElementAttribute(backgroundNode,
-                                                            TagDefine.TagAttribute.ATTRIBUTE_BACKGROUND_BUTTONCLICKSNDPATH);
+                                                            TagDefine.TagAttribute.buttonSound);
 
                 // convert absolute path to actual path
                 strClickAudio = GlobalUtil.GetButtonSoundPath(strClickAudio);
@@ -404,21 +405,21 @@ namespace ApplicationView
             }
 
             strBuffer = m_Adapter.GetElementAttribute(backgroundNode,
-                                                             TagDefine.TagAttribute.ATTRIBUTE_TRACK_BUTTONCLICKSOUND);
+                                                             TagDefine.TagAttribute.buttonSoundFocusTrcakID);
             // The specific button click path takes precedence. The general click sound is used
             // only when that path attribute is absent, not when it is present but its file is
             // missing.
             if (strBuffer == null)
             {
                 strBuffer = m_Adapter.GetElementAttribute(backgroundNode,
-                                                            TagDefine.TagAttribute.ATTRIBUTE_BACKGROUND_CLICK);
+                                                            TagDefine.TagAttribute.buttonSoundFocus);
                 if (strBuffer != null)
                 {
                     strBuffer = GlobalUtil.GetButtonSoundPath(strBuffer);
                     if (System.IO.File.Exists(strBuffer))
                     {
-                        GlobalUtil.GetTrackID(TypeOftrackID.TRACK_CLICKAUDIO, strBuffer, ref strTrack, ref nGenerationID, m_Doc);
-                        XmlAttribute attr = m_Doc.CreateXmlAttribute(TagDefine.TagAttribute.ATTRIBUTE_TRACK_BUTTONCLICKSOUND.ToString(),
+                        GlobalUtil.GetTrackID(TypeOftrackID.ButtonSoundFocus, strBuffer, ref strTrack, ref nGenerationID, m_Doc);
+                        XmlAttribute attr = m_Doc.CreateXmlAttribute(TagDefine.TagAttribute.buttonSoundFocusTrcakID.ToString(),
                                                     strTrack);
                         backgroundNode.Attributes.Append(attr);
                         
@@ -426,9 +427,9 @@ namespace ApplicationView
                 }
                 else if (strClickAudio != null && System.IO.File.Exists(strClickAudio))
                 {
-                    GlobalUtil.GetTrackID(TypeOftrackID.TRACK_CLICKAUDIO, strClickAudio, ref strTrack, ref nGenerationID, m_Doc);
+                    GlobalUtil.GetTrackID(TypeOftrackID.ButtonSoundFocus, strClickAudio, ref strTrack, ref nGenerationID, m_Doc);
 
-                    XmlAttribute attr = m_Doc.CreateXmlAttribute(TagDefine.TagAttribute.ATTRIBUTE_TRACK_BUTTONCLICKSOUND.ToString(),
+                    XmlAttribute attr = m_Doc.CreateXmlAttribute(TagDefine.TagAttribute.buttonSoundFocusTrcakID.ToString(),
                                                 strTrack);
                     backgroundNode.Attributes.Append(attr);
                     
@@ -436,20 +437,20 @@ namespace ApplicationView
             }
 
             strBuffer = m_Adapter.GetElementAttribute(backgroundNode,
-                                                             TagDefine.TagAttribute.ATTRIBUTE_TRACK_MENUCLICKSOUND);
+                                                             TagDefine.TagAttribute.buttonSoundActionTrcakID);
             // This follows the same precedence as the button click sound, but with the menu click
             // path and the menu click track type.
             if (strBuffer == null)
             {
                 strBuffer = m_Adapter.GetElementAttribute(backgroundNode,
-                                                            TagDefine.TagAttribute.ATTRIBUTE_BACKGROUND_MENUCLICKSNDPATH);
+                                                            TagDefine.TagAttribute.buttonSoundAction);
                 if (strBuffer != null)
                 {
                     strBuffer = GlobalUtil.GetButtonSoundPath(strBuffer);
                     if (System.IO.File.Exists(strBuffer))
                     {
-                        GlobalUtil.GetTrackID(TypeOftrackID.TRACK_MENUCLICKAUDIO, strBuffer, ref strTrack, ref nGenerationID, m_Doc);
-                        XmlAttribute attr = m_Doc.CreateXmlAttribute(TagDefine.TagAttribute.ATTRIBUTE_TRACK_MENUCLICKSOUND.ToString(),
+                        GlobalUtil.GetTrackID(TypeOftrackID.ButtonSoundAction, strBuffer, ref strTrack, ref nGenerationID, m_Doc);
+                        XmlAttribute attr = m_Doc.CreateXmlAttribute(TagDefine.TagAttribute.buttonSoundActionTrcakID.ToString(),
                                                     strTrack);
                         backgroundNode.Attributes.Append(attr);
                         return;
@@ -457,8 +458,8 @@ namespace ApplicationView
                 }
                 else if (strClickAudio != null && System.IO.File.Exists(strClickAudio))
                 {
-                    GlobalUtil.GetTrackID(TypeOftrackID.TRACK_MENUCLICKAUDIO, strClickAudio, ref strTrack, ref nGenerationID, m_Doc);
-                    XmlAttribute attr = m_Doc.CreateXmlAttribute(TagDefine.TagAttribute.ATTRIBUTE_TRACK_MENUCLICKSOUND.ToString(),
+                    GlobalUtil.GetTrackID(TypeOftrackID.ButtonSoundAction, strClickAudio, ref strTrack, ref nGenerationID, m_Doc);
+                    XmlAttribute attr = m_Doc.CreateXmlAttribute(TagDefine.TagAttribute.buttonSoundActionTrcakID.ToString(),
                                                 strTrack);
                     backgroundNode.Attributes.Append(attr);
                     return;
@@ -475,8 +476,8 @@ namespace ApplicationView
             // This selects every namespaced descendant whose type attribute equals the template
             // node type, at any depth.
             XmlNodeList templateList = m_Doc.SelectNodes("descendant::" + AppDocument.s_NameSpace + ":*[@"
-                                                         + TagDefine.TagAttribute.ATTRIBUTE_TYPE + "='"
-                                                         + TagDefine.TagNodeType.NODE_TEMPLATE + "']");
+                                                         + TagDefine.TagAttribute.type + "='"
+                                                         + TagDefine.TagNodeType.TEMPLATE + "']");
             XmlAttribute attr;
             XmlNodeList objectList;
 
@@ -486,27 +487,27 @@ namespace ApplicationView
                 // Only the first object node inside each template is converted. Each template must
                 // hold at least one object node.
                 objectList = m_Doc.SelectNodes(templateNode, "descendant::" + AppDocument.s_NameSpace + ":*[@"
-                                               + TagDefine.TagAttribute.ATTRIBUTE_TYPE + "='"
-                                               + TagDefine.TagNodeType.NODE_OBJECT + "']");
+                                               + TagDefine.TagAttribute.type + "='"
+                                               + TagDefine.TagNodeType.SCENE + "']");
 
                 // A template whose first object lacks a track id must carry the background button
                 // image attribute, because attr.Value is read without a null check.
-                attr = objectList[0].Attributes[TagDefine.TagAttribute.ATTRIBUTE_TRACK_BUTTONIMAGE.ToString()];
+                attr = objectList[0].Attributes[TagDefine.TagAttribute.imageFrameTrcakID.ToString()];
                 if (attr == null)
                 {
                     string strTrack = "";
                     UInt64 nGenerationID = 0;
 
-                    attr = objectList[0].Attributes[TagDefine.TagAttribute.ATTRIBUTE_IMAGE_BUTTONS_BACKGROUN.ToString()];
-                    if (GlobalUtil.GetTrackID(TypeOftrackID.TRACK_BUTTONIMAGE, attr.Value, ref strTrack, ref nGenerationID, m_Doc))
+                    attr = objectList[0].Attributes[TagDefine.TagAttribute.imageFrame.ToString()];
+                    if (GlobalUtil.GetTrackID(TypeOftrackID.ImageFrame, attr.Value, ref strTrack, ref nGenerationID, m_Doc))
                     {
-                        XmlAttribute trackAttr = m_Doc.CreateXmlAttribute(TagDefine.TagAttribute.ATTRIBUTE_TRACK_BUTTONIMAGE.ToString(),
+                        XmlAttribute trackAttr = m_Doc.CreateXmlAttribute(TagDefine.TagAttribute.imageFrameTrcakID.ToString(),
                                                                           strTrack);
                         objectList[0].Attributes.Append(trackAttr);
                     }
                 }
 
-                attr = objectList[0].Attributes[TagDefine.TagAttribute.ATTRIBUTE_TRACK_BUTTONHILIGHTIMAGE.ToString()];
+                attr = objectList[0].Attributes[TagDefine.TagAttribute.imageHighlightTrcakID.ToString()];
                 if (attr == null)
                 {
                     string strTrack = "";
@@ -514,10 +515,10 @@ namespace ApplicationView
 
                     // The same rule applies to the highlight image: without a track id, the
                     // highlight attribute must be present.
-                    attr = objectList[0].Attributes[TagDefine.TagAttribute.ATTRIBUTE_IMAGE_BUTTONS_HIGHLIGHT.ToString()];
-                    if (GlobalUtil.GetTrackID(TypeOftrackID.TRACK_BUTTONHILIGHTIMAGE, attr.Value, ref strTrack, ref nGenerationID, m_Doc))
+                    attr = objectList[0].Attributes[TagDefine.TagAttribute.imageHighlight.ToString()];
+                    if (GlobalUtil.GetTrackID(TypeOftrackID.ImageHightlight, attr.Value, ref strTrack, ref nGenerationID, m_Doc))
                     {
-                        XmlAttribute trackAttr = m_Doc.CreateXmlAttribute(TagDefine.TagAttribute.ATTRIBUTE_TRACK_BUTTONHILIGHTIMAGE.ToString(),
+                        XmlAttribute trackAttr = m_Doc.CreateXmlAttribute(TagDefine.TagAttribute.imageHighlightTrcakID.ToString(),
                                                                           strTrack);
                         objectList[0].Attributes.Append(trackAttr);
                     }
@@ -596,47 +597,47 @@ namespace ApplicationView
             // Dispatch is by element name. Scroll container and scroll container 2 build the same
             // element, labels build text, and images build decorations. Unknown names return null,
             // which CreateLayer and the scroll builder skip.
-            if (Node.Name == TagDefine.TagNode.NODE_DECORATION.ToString())
+            if (Node.Name == TagDefine.TagNode.decoration.ToString())
             {
                 return CreateDecoration(Node);
             }
 
-            if (Node.Name == TagDefine.TagNode.NODE_GRAPHICBUTTON.ToString())
+            if (Node.Name == TagDefine.TagNode.graphicbutton.ToString())
             {
                 return CreateSceneButton(Node);
             }
 
-            if (Node.Name == TagDefine.TagNode.NODE_TEXT.ToString())
+            if (Node.Name == TagDefine.TagNode.text.ToString())
             {
                 return CreateText(Node);
             }
 
-            if (Node.Name == TagDefine.TagNode.NODE_GRIDLAYOUT.ToString())
+            if (Node.Name == TagDefine.TagNode.gridcontainer.ToString())
             {
                 return CreateGrid(Node);
             }
 
-            if (Node.Name == TagDefine.TagNode.NODE_SCROLLCONTAINER.ToString())
+            if (Node.Name == TagDefine.TagNode.scrollcontainer3.ToString())
             {
                 return CreateScrollContainer2(Node);
             }
 
-            if (Node.Name == TagDefine.TagNode.NODE_SCROLLCONTAINER2.ToString())
+            if (Node.Name == TagDefine.TagNode.scrollcontainer2.ToString())
             {
                 return CreateScrollContainer2(Node);
             }
 
-            if (Node.Name == TagDefine.TagNode.NODE_GRAPHICTEXT.ToString())
+            if (Node.Name == TagDefine.TagNode.graphictext.ToString())
             {
                 return CreateGraphicText(Node);
             }
 
-            if (Node.Name == TagDefine.TagNode.NODE_LABEL.ToString())
+            if (Node.Name == TagDefine.TagNode.scenetext.ToString())
             {
                 return CreateText(Node);
             }
 
-            if (Node.Name == TagDefine.TagNode.NODE_IMAGE.ToString())
+            if (Node.Name == TagDefine.TagNode.icon.ToString())
             {
                 return CreateDecoration(Node);
             }
@@ -659,13 +660,13 @@ namespace ApplicationView
 
             // An existing track id means the image was converted earlier. The original file is
             // still preferred while it exists on disk.
-            strBuffer = m_Adapter.GetElementAttribute(Node, TagDefine.TagAttribute.ATTRIBUTE_TRACK_IMAGEBUFFER);
+            strBuffer = m_Adapter.GetElementAttribute(Node, TagDefine.TagAttribute.trackID);
             if (strBuffer != null)
             {
                 //
                 // For Trackid based image, it should be the trackbuffer generation id
                 //
-                string strImageFile = m_Adapter.GetElementAttribute(Node, TagDefine.TagAttribute.ATTRIBUTE_IMAGE_FILENAME);
+                string strImageFile = m_Adapter.GetElementAttribute(Node, TagDefine.TagAttribute.image);
 
                 if (System.IO.File.Exists(strImageFile))
                 {
@@ -678,7 +679,7 @@ namespace ApplicationView
                     // Seems it is based on Trackid based imagebuffer description
                     //
 
-                    string     GenerationIDString = m_Adapter.GetElementAttribute(Node, TagDefine.TagAttribute.ATTRIBUTE_TRACK_GENERATION_ID);
+                    string     GenerationIDString = m_Adapter.GetElementAttribute(Node, TagDefine.TagAttribute.startFrame);
                     UInt64     nGenerationID = 0;
                     IntPtr     pCurFrameValue = IntPtr.Zero;
         
@@ -704,7 +705,7 @@ namespace ApplicationView
                 // Has no TrackImage buffer tag.
                 //
 
-                strBuffer = m_Adapter.GetElementAttribute(Node, TagDefine.TagAttribute.ATTRIBUTE_IMAGE_FILENAME);
+                strBuffer = m_Adapter.GetElementAttribute(Node, TagDefine.TagAttribute.image);
 
                 //
                 // Filling the trackid here. Please make sure the right GenerationID is used.
@@ -715,10 +716,10 @@ namespace ApplicationView
 
                 // The track id is recorded even when the file exists, so the next build takes the
                 // first branch. The file itself is still shown while it exists.
-                if (GlobalUtil.GetTrackID(TypeOftrackID.TRACK_LAYERIMAGE, 
+                if (GlobalUtil.GetTrackID(TypeOftrackID.Decoration, 
                                              strBuffer, ref TrackBuffer, ref nGenerationID, m_Doc))
                 {
-                    XmlAttribute attr = m_Doc.CreateXmlAttribute(TagDefine.TagAttribute.ATTRIBUTE_TRACK_IMAGEBUFFER.ToString(),
+                    XmlAttribute attr = m_Doc.CreateXmlAttribute(TagDefine.TagAttribute.trackID.ToString(),
                                                 TrackBuffer);
                     Node.Attributes.Append(attr);
 
@@ -749,10 +750,10 @@ namespace ApplicationView
 
             // The id must be set before binding, because every binding XPath selects the node by
             // this id.
-            strBuffer = m_Adapter.GetElementAttribute(Node, TagDefine.TagAttribute.ATTRIBUTE_ID);
+            strBuffer = m_Adapter.GetElementAttribute(Node, TagDefine.TagAttribute.id);
             ele.id = strBuffer;
 
-            strBuffer = m_Adapter.GetElementAttribute(Node, TagDefine.TagAttribute.ATTRIBUTE_ANGLE);
+            strBuffer = m_Adapter.GetElementAttribute(Node, TagDefine.TagAttribute.angle);
             double angle = System.Convert.ToDouble(strBuffer);
             ele.Angle = angle;
 
@@ -770,7 +771,7 @@ namespace ApplicationView
             ele.SetSize(rect.Width, rect.Height);
             ele.SetAngle(angle);
 
-            strBuffer = m_Adapter.GetElementAttribute(Node, TagDefine.TagAttribute.ATTRIBUTE_CONTROL_ENABLE);
+            strBuffer = m_Adapter.GetElementAttribute(Node, TagDefine.TagAttribute.enable);
             if (strBuffer != null)
             {
                 // bool.Parse accepts only True or False, ignoring case and surrounding white
@@ -782,7 +783,7 @@ namespace ApplicationView
                 ele.IsEnabled = true;
             }
 
-            strBuffer = m_Adapter.GetElementAttribute(Node, TagDefine.TagAttribute.ATTRIBUTE_CONTROL_VISIBLE);
+            strBuffer = m_Adapter.GetElementAttribute(Node, TagDefine.TagAttribute.visibility);
             // The element is hidden only when the attribute is present and false. Hidden keeps its
             // layout space, unlike Collapsed.
             if (strBuffer != null && !bool.Parse(strBuffer))
@@ -794,7 +795,7 @@ namespace ApplicationView
                 ele.Visibility = Visibility.Visible;
             }
 
-            strBuffer = m_Adapter.GetElementAttribute(Node, TagDefine.TagAttribute.ATTRIBUTE_CANBEDELETE);
+            strBuffer = m_Adapter.GetElementAttribute(Node, TagDefine.TagAttribute.userDefined);
             if (m_designMode == false)
             {
                 // Only the exact lowercase string "true" allows deletion. "True" does not.
@@ -808,7 +809,7 @@ namespace ApplicationView
                 }
             }
 
-            strBuffer = m_Adapter.GetElementAttribute(Node, TagDefine.TagAttribute.ATTRIBUTE_SHADOW_COLOR);
+            strBuffer = m_Adapter.GetElementAttribute(Node, TagDefine.TagAttribute.shadowColor);
             if (strBuffer != null)
             {
                 DropShadowEffect Shadow =  ele.Effect as DropShadowEffect;
@@ -819,7 +820,7 @@ namespace ApplicationView
                 }
                 Shadow.Color = GlobalUtil.TransferColor(strBuffer);
             }
-            strBuffer = m_Adapter.GetElementAttribute(Node, TagDefine.TagAttribute.ATTRIBUTE_SHADOW_DIRECTION);
+            strBuffer = m_Adapter.GetElementAttribute(Node, TagDefine.TagAttribute.shadowDir);
             if (strBuffer != null)
             {
                 DropShadowEffect Shadow = ele.Effect as DropShadowEffect;
@@ -832,7 +833,7 @@ namespace ApplicationView
                 // throws. Opacity alone accepts a fraction.
                 Shadow.Direction = int.Parse(strBuffer);
             }
-            strBuffer = m_Adapter.GetElementAttribute(Node, TagDefine.TagAttribute.ATTRIBUTE_SHADOW_DEPTH);
+            strBuffer = m_Adapter.GetElementAttribute(Node, TagDefine.TagAttribute.shadowDepth);
             if (strBuffer != null)
             {
                 DropShadowEffect Shadow = ele.Effect as DropShadowEffect;
@@ -843,7 +844,7 @@ namespace ApplicationView
                 }
                 Shadow.ShadowDepth = int.Parse(strBuffer);
             }
-            strBuffer = m_Adapter.GetElementAttribute(Node, TagDefine.TagAttribute.ATTRIBUTE_SHADOW_BLUR);
+            strBuffer = m_Adapter.GetElementAttribute(Node, TagDefine.TagAttribute.shadowBlurR);
             if (strBuffer != null)
             {
                 DropShadowEffect Shadow = ele.Effect as DropShadowEffect;
@@ -855,7 +856,7 @@ namespace ApplicationView
                 Shadow.BlurRadius = int.Parse(strBuffer);
             }
 
-            strBuffer = m_Adapter.GetElementAttribute(Node, TagDefine.TagAttribute.ATTRIBUTE_SHADOW_OPACITY);
+            strBuffer = m_Adapter.GetElementAttribute(Node, TagDefine.TagAttribute.shadowOpacity);
             if (strBuffer != null)
             {
                 DropShadowEffect Shadow = ele.Effect as DropShadowEffect;
@@ -883,7 +884,7 @@ namespace ApplicationView
             string strfilenameHighlight = null; 
 
             strBuffer = m_Adapter.GetElementAttribute(Node,
-                                                TagDefine.TagAttribute.ATTRIBUTE_IMAGE_BUTTONS_BACKGROUN);
+                                                TagDefine.TagAttribute.imageFrame);
             string strTrack;
             UInt64 nGenerationID;
 
@@ -892,7 +893,7 @@ namespace ApplicationView
 
                 strfilenameBackground = strBuffer ;
             }
-            strBuffer = m_Adapter.GetElementAttribute(Node, TagDefine.TagAttribute.ATTRIBUTE_TRACK_BUTTONIMAGE);
+            strBuffer = m_Adapter.GetElementAttribute(Node, TagDefine.TagAttribute.imageFrameTrcakID);
 
             // An existing button track id stands in for the background file only when that file is
             // no longer on disk.
@@ -909,13 +910,13 @@ namespace ApplicationView
                 nGenerationID = 0;
                 // The track id is saved even when the file still exists, but the file path stays
                 // the one handed to the scene container.
-                if (GlobalUtil.GetTrackID(TypeOftrackID.TRACK_BUTTONIMAGE, strfilenameBackground, ref strTrack, ref nGenerationID, m_Doc))
+                if (GlobalUtil.GetTrackID(TypeOftrackID.ImageFrame, strfilenameBackground, ref strTrack, ref nGenerationID, m_Doc))
                 {
                     if (!System.IO.File.Exists(strfilenameBackground))
                     {
                         strfilenameBackground = strTrack;
                     }
-                    XmlAttribute attr = m_Doc.CreateXmlAttribute(TagDefine.TagAttribute.ATTRIBUTE_TRACK_BUTTONIMAGE.ToString(),
+                    XmlAttribute attr = m_Doc.CreateXmlAttribute(TagDefine.TagAttribute.imageFrameTrcakID.ToString(),
                         strTrack);
                     Node.Attributes.Append(attr);
                 }
@@ -924,14 +925,14 @@ namespace ApplicationView
 
 
             strBuffer = m_Adapter.GetElementAttribute(Node,
-                                                TagDefine.TagAttribute.ATTRIBUTE_IMAGE_BUTTONS_HIGHLIGHT);
+                                                TagDefine.TagAttribute.imageHighlight);
             if (strBuffer != null && strBuffer != "")
             {
                 
                 strfilenameHighlight = strBuffer;
             }
 
-            strBuffer = m_Adapter.GetElementAttribute(Node, TagDefine.TagAttribute.ATTRIBUTE_TRACK_BUTTONHILIGHTIMAGE);
+            strBuffer = m_Adapter.GetElementAttribute(Node, TagDefine.TagAttribute.imageHighlightTrcakID);
 
             if (strBuffer != null)
             {
@@ -947,12 +948,12 @@ namespace ApplicationView
             {
                 strTrack = "";
                 nGenerationID = 0;
-                if (GlobalUtil.GetTrackID(TypeOftrackID.TRACK_BUTTONHILIGHTIMAGE ,
+                if (GlobalUtil.GetTrackID(TypeOftrackID.ImageHightlight ,
                     strfilenameHighlight , ref strTrack, ref nGenerationID, m_Doc))
                 {
 
 
-                    XmlAttribute attr = m_Doc.CreateXmlAttribute(TagDefine.TagAttribute.ATTRIBUTE_TRACK_BUTTONHILIGHTIMAGE.ToString(),
+                    XmlAttribute attr = m_Doc.CreateXmlAttribute(TagDefine.TagAttribute.imageHighlightTrcakID.ToString(),
                                                                  strTrack);
                     Node.Attributes.Append(attr);
                     if (!System.IO.File.Exists(strfilenameHighlight))    
@@ -964,21 +965,21 @@ namespace ApplicationView
             
             rect = m_Adapter.GetElementRect(Node);
 
-            strBuffer = m_Adapter.GetElementAttribute(Node, TagDefine.TagAttribute.ATTRIBUTE_IMAGE_BUTTONS_SIZE);
+            strBuffer = m_Adapter.GetElementAttribute(Node, TagDefine.TagAttribute.bodyRC);
             // Rect.Parse needs four comma-separated numbers for x, y, width and height. A null or
             // malformed value throws.
             Rect rectImage = Rect.Parse(strBuffer);         
 
             SceneContainer ele = null;
             // check if it is trackid based image buffer
-            strBuffer = m_Adapter.GetElementAttribute(Node, TagDefine.TagAttribute.ATTRIBUTE_TRACK_IMAGEBUFFER);
+            strBuffer = m_Adapter.GetElementAttribute(Node, TagDefine.TagAttribute.trackID);
 
             // create the bitmap
             if (strBuffer != null)
             {
                 // For Trackid based image, it should be the trackbuffer generation id
                 nGenerationID = 0;
-                string strBuffer2 = m_Adapter.GetElementAttribute(Node, TagDefine.TagAttribute.ATTRIBUTE_TRACK_GENERATION_ID);
+                string strBuffer2 = m_Adapter.GetElementAttribute(Node, TagDefine.TagAttribute.startFrame);
                 if (strBuffer2 != null)
                 {
                     nGenerationID = (UInt64) ulong.Parse(strBuffer2);
@@ -999,23 +1000,23 @@ namespace ApplicationView
                 // Has no TrackImage buffer tag.
                 //
 
-                string strImageFile = m_Adapter.GetElementAttribute(Node, TagDefine.TagAttribute.ATTRIBUTE_IMAGE_BUTTONS_FOCUS);
+                string strImageFile = m_Adapter.GetElementAttribute(Node, TagDefine.TagAttribute.imageBody);
 
-                string strBuffer2 = m_Adapter.GetElementAttribute(Node, TagDefine.TagAttribute.ATTRIBUTE_TRACK_BUTTONIMAGEBUFFER);
+                string strBuffer2 = m_Adapter.GetElementAttribute(Node, TagDefine.TagAttribute.imageBodyTrcakID);
                 // The focus image is converted to a track only once. After that, the stored track
                 // id is reused.
                 if (strBuffer2 == null)
                 {
                     string   Track = "";
                     nGenerationID = 0;
-                    if (GlobalUtil.GetTrackID(TypeOftrackID.TRACK_BUTTONIMAGE2, 
+                    if (GlobalUtil.GetTrackID(TypeOftrackID.Button, 
                                                  strImageFile, ref Track, ref nGenerationID, m_Doc))
                     {
                         // An empty track id counts as a failed conversion, and the focus file path
                         // is used instead.
                         if (Track != "")
                         {
-                            XmlAttribute attr = m_Doc.CreateXmlAttribute(TagDefine.TagAttribute.ATTRIBUTE_TRACK_BUTTONIMAGEBUFFER.ToString(),
+                            XmlAttribute attr = m_Doc.CreateXmlAttribute(TagDefine.TagAttribute.imageBodyTrcakID.ToString(),
                                                         Track);
                             Node.Attributes.Append(attr);
 
@@ -1069,10 +1070,10 @@ namespace ApplicationView
 
             }
 
-            strBuffer = m_Adapter.GetElementAttribute(Node, TagDefine.TagAttribute.ATTRIBUTE_ID);
+            strBuffer = m_Adapter.GetElementAttribute(Node, TagDefine.TagAttribute.id);
             ele.id = strBuffer;
 
-            strBuffer = m_Adapter.GetElementAttribute(Node, TagDefine.TagAttribute.ATTRIBUTE_ANGLE);
+            strBuffer = m_Adapter.GetElementAttribute(Node, TagDefine.TagAttribute.angle);
             // strBuffer still holds the angle string when SetAngle reads it below, so no other
             // attribute may be read in between.
             ele.Angle = System.Convert.ToDouble(strBuffer);
@@ -1087,7 +1088,7 @@ namespace ApplicationView
             ele.SetSize(rect.Width, rect.Height);
             ele.SetAngle(System.Convert.ToDouble(strBuffer));
 
-            strBuffer = m_Adapter.GetElementAttribute(Node, TagDefine.TagAttribute.ATTRIBUTE_CONTROL_ENABLE);
+            strBuffer = m_Adapter.GetElementAttribute(Node, TagDefine.TagAttribute.enable);
             if (strBuffer != null)
             {
                 ele.IsEnabled = bool.Parse(strBuffer);
@@ -1097,7 +1098,7 @@ namespace ApplicationView
                 ele.IsEnabled = true;
             }
 
-            strBuffer = m_Adapter.GetElementAttribute(Node, TagDefine.TagAttribute.ATTRIBUTE_CONTROL_VISIBLE);
+            strBuffer = m_Adapter.GetElementAttribute(Node, TagDefine.TagAttribute.visibility);
             if (strBuffer != null && !bool.Parse(strBuffer))
             {
                 ele.Visibility = Visibility.Hidden;
@@ -1107,7 +1108,7 @@ namespace ApplicationView
                 ele.Visibility = Visibility.Visible;
             }
 
-            strBuffer = m_Adapter.GetElementAttribute(Node, TagDefine.TagAttribute.ATTRIBUTE_SHADOW_COLOR);
+            strBuffer = m_Adapter.GetElementAttribute(Node, TagDefine.TagAttribute.shadowColor);
             if (strBuffer != null)
             {
                 DropShadowEffect Shadow = ele.Effect as DropShadowEffect;
@@ -1118,7 +1119,7 @@ namespace ApplicationView
                 }
                 Shadow.Color = GlobalUtil.TransferColor(strBuffer);
             }
-            strBuffer = m_Adapter.GetElementAttribute(Node, TagDefine.TagAttribute.ATTRIBUTE_SHADOW_DIRECTION);
+            strBuffer = m_Adapter.GetElementAttribute(Node, TagDefine.TagAttribute.shadowDir);
             if (strBuffer != null)
             {
                 DropShadowEffect Shadow = ele.Effect as DropShadowEffect;
@@ -1129,7 +1130,7 @@ namespace ApplicationView
                 }
                 Shadow.Direction = int.Parse(strBuffer);
             }
-            strBuffer = m_Adapter.GetElementAttribute(Node, TagDefine.TagAttribute.ATTRIBUTE_SHADOW_DEPTH);
+            strBuffer = m_Adapter.GetElementAttribute(Node, TagDefine.TagAttribute.shadowDepth);
             if (strBuffer != null)
             {
                 DropShadowEffect Shadow = ele.Effect as DropShadowEffect;
@@ -1140,7 +1141,7 @@ namespace ApplicationView
                 }
                 Shadow.ShadowDepth = int.Parse(strBuffer);
             }
-            strBuffer = m_Adapter.GetElementAttribute(Node, TagDefine.TagAttribute.ATTRIBUTE_SHADOW_BLUR);
+            strBuffer = m_Adapter.GetElementAttribute(Node, TagDefine.TagAttribute.shadowBlurR);
             if (strBuffer != null)
             {
                 DropShadowEffect Shadow = ele.Effect as DropShadowEffect;
@@ -1152,7 +1153,7 @@ namespace ApplicationView
                 Shadow.BlurRadius = int.Parse(strBuffer);
             }
 
-            strBuffer = m_Adapter.GetElementAttribute(Node, TagDefine.TagAttribute.ATTRIBUTE_SHADOW_OPACITY);
+            strBuffer = m_Adapter.GetElementAttribute(Node, TagDefine.TagAttribute.shadowOpacity);
             if (strBuffer != null)
             {
                 DropShadowEffect Shadow = ele.Effect as DropShadowEffect;
@@ -1176,18 +1177,18 @@ namespace ApplicationView
         {
             Rect   rcElement = m_Adapter.GetElementRect(Node);
 
-            string str = m_Adapter.GetElementAttribute(Node, TagDefine.TagAttribute.ATTRIBUTE_TEXT_CONTENT);
+            string str = m_Adapter.GetElementAttribute(Node, TagDefine.TagAttribute.content);
 
             string strValue = str;
 
-            str = m_Adapter.GetElementAttribute(Node, TagDefine.TagAttribute.ATTRIBUTE_FONT_FACE);
+            str = m_Adapter.GetElementAttribute(Node, TagDefine.TagAttribute.font);
             string fontName = str;
 
-            str = m_Adapter.GetElementAttribute(Node, TagDefine.TagAttribute.ATTRIBUTE_FONT_SIZE);
+            str = m_Adapter.GetElementAttribute(Node, TagDefine.TagAttribute.size);
             // A missing font size converts to 0 rather than failing.
             int fontSize = System.Convert.ToInt32(str);
 
-            str = m_Adapter.GetElementAttribute(Node, TagDefine.TagAttribute.ATTRIBUTE_TEXT_COLOR);
+            str = m_Adapter.GetElementAttribute(Node, TagDefine.TagAttribute.color);
             System.Windows.Media.Color fontColor;
 
             fontColor = GlobalUtil.TransferColor(str);
@@ -1199,23 +1200,23 @@ namespace ApplicationView
             ftInfo.fontSize = fontSize;
             ftInfo.textColor = fontColor; 
 
-            str = m_Adapter.GetElementAttribute(Node, TagDefine.TagAttribute.ATTRIBUTE_FONT_BOLD);
+            str = m_Adapter.GetElementAttribute(Node, TagDefine.TagAttribute.bold);
             // Bold, italic and underline are required: bool.Parse throws on null, so every text
             // node must carry all three.
             ftInfo.bBold = bool.Parse(str);
 
-            str = m_Adapter.GetElementAttribute(Node, TagDefine.TagAttribute.ATTRIBUTE_FONT_ITALIC);
+            str = m_Adapter.GetElementAttribute(Node, TagDefine.TagAttribute.italic);
             ftInfo.bItalic = bool.Parse(str);
 
-            str = m_Adapter.GetElementAttribute(Node, TagDefine.TagAttribute.ATTRIBUTE_FONT_UNDERLINE);
+            str = m_Adapter.GetElementAttribute(Node, TagDefine.TagAttribute.underline);
             ftInfo.bUnderline = bool.Parse(str);
 
             TextElement ele = ElementFactory.CreateText(rcElement, strValue, ftInfo);
 
-            str = m_Adapter.GetElementAttribute(Node, TagDefine.TagAttribute.ATTRIBUTE_ID);
+            str = m_Adapter.GetElementAttribute(Node, TagDefine.TagAttribute.id);
             ele.id = str;
 
-            str = m_Adapter.GetElementAttribute(Node, TagDefine.TagAttribute.ATTRIBUTE_ANGLE);
+            str = m_Adapter.GetElementAttribute(Node, TagDefine.TagAttribute.angle);
             double angle = System.Convert.ToDouble(str);
             ele.Angle = angle;
 
@@ -1234,7 +1235,7 @@ namespace ApplicationView
 
             // left, centered right aligned. 
             // left align as default
-            str = m_Adapter.GetElementAttribute(Node, TagDefine.TagAttribute.ATTRIBUTE_TEXT_ALIGN);
+            str = m_Adapter.GetElementAttribute(Node, TagDefine.TagAttribute.align);
             // Only "center" and "right" change the alignment. Null, "left" and any unknown value
             // keep the element's default.
             if (str != null
@@ -1254,7 +1255,7 @@ namespace ApplicationView
 
             // set enable and visible properties
 
-            str = m_Adapter.GetElementAttribute(Node, TagDefine.TagAttribute.ATTRIBUTE_CANBEDELETE);
+            str = m_Adapter.GetElementAttribute(Node, TagDefine.TagAttribute.userDefined);
             if (m_designMode == false)
             {
                 if (str != null && str == "true")
@@ -1267,7 +1268,7 @@ namespace ApplicationView
                 }
             }
 
-            str = m_Adapter.GetElementAttribute(Node, TagDefine.TagAttribute.ATTRIBUTE_CONTROL_ENABLE);
+            str = m_Adapter.GetElementAttribute(Node, TagDefine.TagAttribute.enable);
             if (str != null)
             {
                 ele.IsEnabled = bool.Parse(str);
@@ -1277,7 +1278,7 @@ namespace ApplicationView
                 ele.IsEnabled = true;
             }
 
-            str = m_Adapter.GetElementAttribute(Node, TagDefine.TagAttribute.ATTRIBUTE_CONTROL_VISIBLE);
+            str = m_Adapter.GetElementAttribute(Node, TagDefine.TagAttribute.visibility);
             if (str != null && !bool.Parse(str))
             {
                 ele.Visibility = Visibility.Hidden;
@@ -1288,7 +1289,7 @@ namespace ApplicationView
             }
 
             // set shadow effect
-            str = m_Adapter.GetElementAttribute(Node, TagDefine.TagAttribute.ATTRIBUTE_SHADOW_COLOR);
+            str = m_Adapter.GetElementAttribute(Node, TagDefine.TagAttribute.shadowColor);
             if (str != null)
             {
                 DropShadowEffect Shadow = ele.Effect as DropShadowEffect;
@@ -1299,7 +1300,7 @@ namespace ApplicationView
                 }
                 Shadow.Color = GlobalUtil.TransferColor(str);
             }
-            str = m_Adapter.GetElementAttribute(Node, TagDefine.TagAttribute.ATTRIBUTE_SHADOW_DIRECTION);
+            str = m_Adapter.GetElementAttribute(Node, TagDefine.TagAttribute.shadowDir);
             if (str != null)
             {
                 DropShadowEffect Shadow = ele.Effect as DropShadowEffect;
@@ -1310,7 +1311,7 @@ namespace ApplicationView
                 }
                 Shadow.Direction = int.Parse(str);
             }
-            str = m_Adapter.GetElementAttribute(Node, TagDefine.TagAttribute.ATTRIBUTE_SHADOW_DEPTH);
+            str = m_Adapter.GetElementAttribute(Node, TagDefine.TagAttribute.shadowDepth);
             if (str != null)
             {
                 DropShadowEffect Shadow = ele.Effect as DropShadowEffect;
@@ -1321,7 +1322,7 @@ namespace ApplicationView
                 }
                 Shadow.ShadowDepth = int.Parse(str);
             }
-            str = m_Adapter.GetElementAttribute(Node, TagDefine.TagAttribute.ATTRIBUTE_SHADOW_BLUR);
+            str = m_Adapter.GetElementAttribute(Node, TagDefine.TagAttribute.shadowBlurR);
             if (str != null)
             {
                 DropShadowEffect Shadow = ele.Effect as DropShadowEffect;
@@ -1333,7 +1334,7 @@ namespace ApplicationView
                 Shadow.BlurRadius = int.Parse(str);
             }
 
-            str = m_Adapter.GetElementAttribute(Node, TagDefine.TagAttribute.ATTRIBUTE_SHADOW_OPACITY);
+            str = m_Adapter.GetElementAttribute(Node, TagDefine.TagAttribute.shadowOpacity);
             if (str != null)
             {
                 DropShadowEffect Shadow = ele.Effect as DropShadowEffect;
@@ -1356,7 +1357,7 @@ namespace ApplicationView
         {
             Rect     rcElement;
             string   strBuffer = m_Adapter.GetElementAttribute(Node,
-                                     TagDefine.TagAttribute.ATTRIBUTE_GRID_COLUMN_COUNT);
+                                     TagDefine.TagAttribute.col);
 
             // Missing grid attributes default to one column, one row and zero gaps and margins.
             int col = 1;
@@ -1365,7 +1366,7 @@ namespace ApplicationView
                 col = System.Convert.ToInt32(strBuffer);
             }
 
-            strBuffer = m_Adapter.GetElementAttribute(Node, TagDefine.TagAttribute.ATTRIBUTE_GRID_ROW_COUNT);
+            strBuffer = m_Adapter.GetElementAttribute(Node, TagDefine.TagAttribute.row);
 
             int row = 1;
             if (strBuffer != null)
@@ -1373,7 +1374,7 @@ namespace ApplicationView
                 row = System.Convert.ToInt32(strBuffer);
             }
 
-            strBuffer = m_Adapter.GetElementAttribute(Node, TagDefine.TagAttribute.ATTRIBUTE_GRID_HORZ_SPACE);
+            strBuffer = m_Adapter.GetElementAttribute(Node, TagDefine.TagAttribute.hGap);
 
             int hGap = 0;
             if (strBuffer != null)
@@ -1381,7 +1382,7 @@ namespace ApplicationView
                 hGap = System.Convert.ToInt32(strBuffer);
             }
 
-            strBuffer = m_Adapter.GetElementAttribute(Node, TagDefine.TagAttribute.ATTRIBUTE_GRID_VERT_SPACE);
+            strBuffer = m_Adapter.GetElementAttribute(Node, TagDefine.TagAttribute.vGap);
 
             int vGap = 0;
             if (strBuffer != null)
@@ -1389,7 +1390,7 @@ namespace ApplicationView
                 vGap = System.Convert.ToInt32(strBuffer);
             }
 
-            strBuffer = m_Adapter.GetElementAttribute(Node, TagDefine.TagAttribute.ATTRIBUTE_GRID_TOP_MARGIN);
+            strBuffer = m_Adapter.GetElementAttribute(Node, TagDefine.TagAttribute.topMargin);
 
             int topMargin = 0;
             if (strBuffer != null)
@@ -1397,7 +1398,7 @@ namespace ApplicationView
                 topMargin = System.Convert.ToInt32(strBuffer);
             }
 
-            strBuffer = m_Adapter.GetElementAttribute(Node, TagDefine.TagAttribute.ATTRIBUTE_GRID_BOTTOM_MARGIN);
+            strBuffer = m_Adapter.GetElementAttribute(Node, TagDefine.TagAttribute.bottomMargin);
 
             int bottomMargin = 0;
             if (strBuffer != null)
@@ -1405,7 +1406,7 @@ namespace ApplicationView
                 bottomMargin = System.Convert.ToInt32(strBuffer);
             }
 
-            strBuffer = m_Adapter.GetElementAttribute(Node, TagDefine.TagAttribute.ATTRIBUTE_GRID_LEFT_MARGIN);
+            strBuffer = m_Adapter.GetElementAttribute(Node, TagDefine.TagAttribute.leftMargin);
 
             int leftMargin = 0;
             if (strBuffer != null)
@@ -1413,7 +1414,7 @@ namespace ApplicationView
                 leftMargin = System.Convert.ToInt32(strBuffer);
             }
 
-            strBuffer = m_Adapter.GetElementAttribute(Node, TagDefine.TagAttribute.ATTRIBUTE_GRID_RIGHT_MARGIN);
+            strBuffer = m_Adapter.GetElementAttribute(Node, TagDefine.TagAttribute.rightMargin);
 
             int rightMargin = 0;
             if (strBuffer != null)
@@ -1423,18 +1424,18 @@ namespace ApplicationView
 
 
             rcElement = m_Adapter.GetElementRect(Node);
-            strBuffer = m_Adapter.GetElementAttribute(Node, TagDefine.TagAttribute.ATTRIBUTE_IMAGE_FILENAME);
+            strBuffer = m_Adapter.GetElementAttribute(Node, TagDefine.TagAttribute.image);
             string background = strBuffer;
 
-            string strTrack = m_Adapter.GetElementAttribute(Node, TagDefine.TagAttribute.ATTRIBUTE_TRACK_IMAGEBUFFER);
+            string strTrack = m_Adapter.GetElementAttribute(Node, TagDefine.TagAttribute.trackID);
             if (strTrack == null)
             {
                 UInt64    nGenerationID = 0;
                 // The background image is converted to a track once, and the id is stored on the
                 // node for later builds.
-                if (GlobalUtil.GetTrackID(TypeOftrackID.TRACK_LAYERIMAGE, background, ref strTrack, ref nGenerationID, m_Doc))
+                if (GlobalUtil.GetTrackID(TypeOftrackID.Decoration, background, ref strTrack, ref nGenerationID, m_Doc))
                 {
-                    XmlAttribute trackAttr = m_Doc.CreateXmlAttribute(TagDefine.TagAttribute.ATTRIBUTE_TRACK_IMAGEBUFFER.ToString(),
+                    XmlAttribute trackAttr = m_Doc.CreateXmlAttribute(TagDefine.TagAttribute.trackID.ToString(),
                                                 strTrack);
                     Node.Attributes.Append(trackAttr);
                 }
@@ -1444,7 +1445,7 @@ namespace ApplicationView
             GridContainer ele = ElementFactory.CreateGrid(this, rcElement, col, row, hGap, vGap, topMargin,
                                                           bottomMargin, leftMargin, rightMargin, background);
 
-            strBuffer = m_Adapter.GetElementAttribute(Node, TagDefine.TagAttribute.ATTRIBUTE_ID);
+            strBuffer = m_Adapter.GetElementAttribute(Node, TagDefine.TagAttribute.id);
             ele.id = strBuffer;
 
             // do binding
@@ -1474,7 +1475,7 @@ namespace ApplicationView
                 ele.BackgroundFile = strTrack;
             }
 
-            strBuffer = m_Adapter.GetElementAttribute(Node, TagDefine.TagAttribute.ATTRIBUTE_CONTROL_ENABLE);
+            strBuffer = m_Adapter.GetElementAttribute(Node, TagDefine.TagAttribute.enable);
             if (strBuffer != null)
             {
                 ele.IsEnabled = bool.Parse(strBuffer);
@@ -1484,7 +1485,7 @@ namespace ApplicationView
                 ele.IsEnabled = true;
             }
 
-            strBuffer = m_Adapter.GetElementAttribute(Node, TagDefine.TagAttribute.ATTRIBUTE_CONTROL_VISIBLE);
+            strBuffer = m_Adapter.GetElementAttribute(Node, TagDefine.TagAttribute.visibility);
             if (strBuffer != null && !bool.Parse(strBuffer))
             {
                 ele.Visibility = Visibility.Hidden;
@@ -1509,41 +1510,44 @@ namespace ApplicationView
                 /// If it is template node, create it only in design mode.
                 /// 
 
-                if (m_Doc.GetAttribute(ChildNode, TagDefine.TagAttribute.ATTRIBUTE_TYPE.ToString()) == "TEMPLATE" && (m_designMode == false))
+                if (m_Doc.GetAttribute(ChildNode, TagDefine.TagAttribute.type.ToString()) == "TEMPLATE" && (m_designMode == false))
                 {
                     continue;
                 }
 
-                if (ChildNode.Name == TagDefine.TagNode.NODE_SCENETEMPLATE.ToString())
+                if (ChildNode.Name == TagDefine.TagNode.gridholder.ToString())
                 {
                     template = CreateGridScene(ChildNode);
-                    attr = ChildNode.Attributes[TagDefine.TagAttribute.ATTRIBUTE_TYPE.ToString()];
+                    attr = ChildNode.Attributes[TagDefine.TagAttribute.type.ToString()];
 
                     // A node typed as template becomes the grid's pattern. Every other scene
                     // template must carry an edit index attribute, which int.Parse requires to be
                     // numeric.
-                    if(attr!=null && attr.Value == TagDefine.TagNodeType.NODE_TEMPLATE.ToString())
+                    if(attr!=null && attr.Value == TagDefine.TagNodeType.TEMPLATE.ToString())
                     {
                         ele.SetSceneTemplate(template);
                     }   
                     else
                     {
                         nIndex = int.Parse(
-                                 ChildNode.Attributes[TagDefine.TagAttribute.ATTRIBUTE_TYPE_EDIT_INDEX.ToString()].Value);
+                                 ChildNode.Attributes[TagDefine.TagAttribute.index.ToString()].Value);
                         ele.AddEditScene(nIndex,template);
                     }
 
                 }
-                else if (ChildNode.Name == TagDefine.TagNode.NODE_GRAPHICTEXT.ToString())
+                else if (ChildNode.Name == TagDefine.TagNode.graphictext.ToString())
                 {
                     graphicText = CreateGraphicText(ChildNode);
 
                     // Graphic text children also need the edit index attribute.
                     nIndex = int.Parse(
-                             ChildNode.Attributes[TagDefine.TagAttribute.ATTRIBUTE_TYPE_EDIT_INDEX.ToString()].Value);
+                             ChildNode.Attributes[TagDefine.TagAttribute.index.ToString()].Value);
                     ele.AddEditIndex(nIndex,graphicText);
                 }
             }
+
+            // The scenes are only collected above; this puts them into the grid's cells.
+            ele.ShowScene(true);
 
             return ele;
         }
@@ -1557,7 +1561,7 @@ namespace ApplicationView
         {
             // Any node that is not a scene template yields null, so callers must accept a null
             // template.
-            if (node.Name != TagDefine.TagNode.NODE_SCENETEMPLATE.ToString())
+            if (node.Name != TagDefine.TagNode.gridholder.ToString())
             {
                 return null;
             }
@@ -1569,43 +1573,43 @@ namespace ApplicationView
             {
                 // Children are matched by their type attribute. A child whose type matches none of
                 // these is ignored. If two children share a type, the later one wins.
-                attr = childnode.Attributes[TagDefine.TagAttribute.ATTRIBUTE_TYPE.ToString()];
+                attr = childnode.Attributes[TagDefine.TagAttribute.type.ToString()];
                 if (attr != null)
                 {
                     // object
-                    if (attr.Value == TagDefine.TagValue.VALUE_OBJECT.ToString())
+                    if (attr.Value == TagDefine.TagValue.SCENE.ToString())
                     {
                         template.m_Scene = CreateElement(childnode) as SceneContainer;
                     }
 
                     // title text 
-                    else if (attr.Value == TagDefine.TagValue.VALUE_TEXT.ToString())
+                    else if (attr.Value == TagDefine.TagValue.TEXT.ToString())
                     {
                         template.m_Text = CreateElement(childnode) as TextElement;
                     }
 
                     // title decoration
-                    else if (attr.Value == TagDefine.TagValue.VALUE_TITLE.ToString())
+                    else if (attr.Value == TagDefine.TagValue.TITLE_DECORATION.ToString())
                     {
                         template.m_TitleDecoration = CreateElement(childnode) as DecorationElement;
                     }
                     // title number
-                    else if (attr.Value == TagDefine.TagValue.VALUE_TITLENUMBER.ToString())
+                    else if (attr.Value == TagDefine.TagValue.TITLE_NUMBER.ToString())
                     {
                         template.m_TitleNumber = CreateElement(childnode) as GraphicTextElement;
                     }
                     // photo decoration
-                    else if (attr.Value == TagDefine.TagValue.VALUE_PHOTO.ToString())
+                    else if (attr.Value == TagDefine.TagValue.PHOTO_DECORATION.ToString())
                     {
                         template.m_PhotoDecoration = CreateElement(childnode) as DecorationElement;
                     }
                     // photo number
-                    else if (attr.Value == TagDefine.TagValue.VALUE_PHOTONUMBER.ToString())
+                    else if (attr.Value == TagDefine.TagValue.PHOTO_NUMBER.ToString())
                     {
                         template.m_PhotoNumber = CreateElement(childnode) as GraphicTextElement;
                     }
                     // content number
-                    else if (attr.Value == TagDefine.TagValue.VALUE_CONTENTNUMBER.ToString())
+                    else if (attr.Value == TagDefine.TagValue.NUMBER.ToString())
                     {
                         template.m_Index = CreateElement(childnode) as GraphicTextElement;
                     }
@@ -1635,7 +1639,7 @@ namespace ApplicationView
             {
                 /// go through all scrollcategory nodes
                 /// 
-                if (node.Name == TagDefine.TagNode.NODE_SCROLLCATEGORY.ToString())
+                if (node.Name == TagDefine.TagNode.scrollinfo.ToString())
                 {
                     subnodelist = m_Doc.GetChildNodes(node);
                     /// go through all object nodes
@@ -1645,7 +1649,7 @@ namespace ApplicationView
                         ///Do not create scene template if Disabled,or removed.
                         ///The temp node must be the last child of scene container node
                         ///
-                        if (m_Doc.GetAttribute(scenenode.FirstChild, TagDefine.TagAttribute.ATTRIBUTE_CONTROL_VISIBLE.ToString()) == "False" && m_designMode==false)
+                        if (m_Doc.GetAttribute(scenenode.FirstChild, TagDefine.TagAttribute.visibility.ToString()) == "False" && m_designMode==false)
                         {
                             break;
                         }
@@ -1672,20 +1676,20 @@ namespace ApplicationView
                                 }
                                 else
                                 {
-                                    tmpstr = m_Doc.GetAttribute(childnode, TagDefine.TagAttribute.ATTRIBUTE_TYPE.ToString());
-                                    if (TagDefine.TagValue.VALUE_TITLE.ToString() == tmpstr)
+                                    tmpstr = m_Doc.GetAttribute(childnode, TagDefine.TagAttribute.type.ToString());
+                                    if (TagDefine.TagValue.TITLE_DECORATION.ToString() == tmpstr)
                                     {
                                         template.m_TitleDecoration = tmpele as DecorationElement;
                                     }
-                                    else if (TagDefine.TagValue.VALUE_TITLENUMBER.ToString() == tmpstr)
+                                    else if (TagDefine.TagValue.TITLE_NUMBER.ToString() == tmpstr)
                                     {
                                         template.m_TitleNumber = tmpele as GraphicTextElement;
                                     }
-                                    else if (TagDefine.TagValue.VALUE_PHOTO.ToString() == tmpstr)
+                                    else if (TagDefine.TagValue.PHOTO_DECORATION.ToString() == tmpstr)
                                     {
                                         template.m_PhotoDecoration = tmpele as DecorationElement;
                                     }
-                                    else if (TagDefine.TagValue.VALUE_PHOTONUMBER.ToString() == tmpstr)
+                                    else if (TagDefine.TagValue.PHOTO_NUMBER.ToString() == tmpstr)
                                     {
                                         template.m_PhotoNumber = tmpele as GraphicTextElement;
                                     }
@@ -1706,7 +1710,7 @@ namespace ApplicationView
                 }
                 // Graphic buttons placed directly under the container become fixed children rather
                 // than scroll rows.
-                if (node.Name == TagDefine.TagNode.NODE_GRAPHICBUTTON.ToString())
+                if (node.Name == TagDefine.TagNode.graphicbutton.ToString())
                 {
                     tmpele = CreateElement(node);
                     if (tmpele != null)
@@ -1717,7 +1721,7 @@ namespace ApplicationView
             }
 
             // do binding
-            string strBuffer = m_Adapter.GetElementAttribute(Node, TagDefine.TagAttribute.ATTRIBUTE_ID);
+            string strBuffer = m_Adapter.GetElementAttribute(Node, TagDefine.TagAttribute.id);
             ele.id = strBuffer;
             ele.SetDocNode(Node);
 
@@ -1726,7 +1730,7 @@ namespace ApplicationView
             ele.SetPosition(rect.X, rect.Y);
             ele.SetSize(rect.Width, rect.Height);
 
-            strBuffer = m_Adapter.GetElementAttribute(Node, TagDefine.TagAttribute.ATTRIBUTE_CONTROL_ENABLE);
+            strBuffer = m_Adapter.GetElementAttribute(Node, TagDefine.TagAttribute.enable);
             if (strBuffer != null)
             {
                 ele.IsEnabled = bool.Parse(strBuffer);
@@ -1736,7 +1740,7 @@ namespace ApplicationView
                 ele.IsEnabled = true;
             }
 
-            strBuffer = m_Adapter.GetElementAttribute(Node, TagDefine.TagAttribute.ATTRIBUTE_CONTROL_VISIBLE);
+            strBuffer = m_Adapter.GetElementAttribute(Node, TagDefine.TagAttribute.visibility);
             if (strBuffer != null && !bool.Parse(strBuffer))
             {
                 ele.Visibility = Visibility.Hidden;
@@ -1747,7 +1751,7 @@ namespace ApplicationView
             }
 
             strBuffer = m_Adapter.GetElementAttribute(Node,
-                                   TagDefine.TagAttribute.ATTRIBUTE_IMAGE_FILENAME);
+                                   TagDefine.TagAttribute.image);
             ele.BackgroundFile = strBuffer;
 
             return ele;
@@ -1760,13 +1764,13 @@ namespace ApplicationView
         protected GraphicTextElement CreateGraphicText(XNode Node)
         {
             Rect   rcElement = m_Adapter.GetElementRect(Node);
-            string str = m_Adapter.GetElementAttribute(Node, TagDefine.TagAttribute.ATTRIBUTE_FONT_FACE);
+            string str = m_Adapter.GetElementAttribute(Node, TagDefine.TagAttribute.font);
             string fontName = str;
 
-            str = m_Adapter.GetElementAttribute(Node, TagDefine.TagAttribute.ATTRIBUTE_FONT_SIZE);
+            str = m_Adapter.GetElementAttribute(Node, TagDefine.TagAttribute.size);
             int fontSize = System.Convert.ToInt32(str);
 
-            str = m_Adapter.GetElementAttribute(Node, TagDefine.TagAttribute.ATTRIBUTE_TEXT_COLOR);
+            str = m_Adapter.GetElementAttribute(Node, TagDefine.TagAttribute.color);
 
             System.Windows.Media.Color fontColor = GlobalUtil.TransferColor(str);
 
@@ -1776,24 +1780,24 @@ namespace ApplicationView
             ftInfo.fontSize = fontSize;
             ftInfo.textColor = fontColor; 
 
-            str = m_Adapter.GetElementAttribute(Node, TagDefine.TagAttribute.ATTRIBUTE_FONT_BOLD);
+            str = m_Adapter.GetElementAttribute(Node, TagDefine.TagAttribute.bold);
             ftInfo.bBold = bool.Parse(str);
 
-            str = m_Adapter.GetElementAttribute(Node, TagDefine.TagAttribute.ATTRIBUTE_FONT_ITALIC);
+            str = m_Adapter.GetElementAttribute(Node, TagDefine.TagAttribute.italic);
             ftInfo.bItalic = bool.Parse(str);
 
-            str = m_Adapter.GetElementAttribute(Node, TagDefine.TagAttribute.ATTRIBUTE_FONT_UNDERLINE);
+            str = m_Adapter.GetElementAttribute(Node, TagDefine.TagAttribute.underline);
             ftInfo.bUnderline = bool.Parse(str);
 
             GraphicTextElement ele = ElementFactory.CreateGraphicText(rcElement, ftInfo);
 
-            str = m_Adapter.GetElementAttribute(Node, TagDefine.TagAttribute.ATTRIBUTE_ID);
+            str = m_Adapter.GetElementAttribute(Node, TagDefine.TagAttribute.id);
             ele.id = str;
 
-            str = m_Adapter.GetElementAttribute(Node, TagDefine.TagAttribute.ATTRIBUTE_ANGLE);
+            str = m_Adapter.GetElementAttribute(Node, TagDefine.TagAttribute.angle);
             double strAngle = System.Convert.ToDouble(str);
 
-            str = m_Adapter.GetElementAttribute(Node, TagDefine.TagAttribute.ATTRIBUTE_TYPE);
+            str = m_Adapter.GetElementAttribute(Node, TagDefine.TagAttribute.type);
             string format= str;
 
             ele.Effect = new DropShadowEffect();
@@ -1808,7 +1812,7 @@ namespace ApplicationView
 
             ele.SetAngle(strAngle);
 
-            str = m_Adapter.GetElementAttribute(Node, TagDefine.TagAttribute.ATTRIBUTE_CONTROL_ENABLE);
+            str = m_Adapter.GetElementAttribute(Node, TagDefine.TagAttribute.enable);
             if (str != null)
             {
                 ele.IsEnabled = bool.Parse(str);
@@ -1818,7 +1822,7 @@ namespace ApplicationView
                 ele.IsEnabled = true;
             }
 
-            str = m_Adapter.GetElementAttribute(Node, TagDefine.TagAttribute.ATTRIBUTE_CONTROL_VISIBLE);
+            str = m_Adapter.GetElementAttribute(Node, TagDefine.TagAttribute.visibility);
             if (str != null && !bool.Parse(str))
             {
                 ele.Visibility = Visibility.Hidden;
@@ -1828,7 +1832,7 @@ namespace ApplicationView
                 ele.Visibility = Visibility.Visible;
             }
 
-            str = m_Adapter.GetElementAttribute(Node, TagDefine.TagAttribute.ATTRIBUTE_SHADOW_COLOR);
+            str = m_Adapter.GetElementAttribute(Node, TagDefine.TagAttribute.shadowColor);
             if (str != null)
             {
                 DropShadowEffect Shadow = ele.Effect as DropShadowEffect;
@@ -1839,7 +1843,7 @@ namespace ApplicationView
                 }
                 Shadow.Color = GlobalUtil.TransferColor(str);
             }
-            str = m_Adapter.GetElementAttribute(Node, TagDefine.TagAttribute.ATTRIBUTE_SHADOW_DIRECTION);
+            str = m_Adapter.GetElementAttribute(Node, TagDefine.TagAttribute.shadowDir);
             if (str != null)
             {
                 DropShadowEffect Shadow = ele.Effect as DropShadowEffect;
@@ -1850,7 +1854,7 @@ namespace ApplicationView
                 }
                 Shadow.Direction = int.Parse(str);
             }
-            str = m_Adapter.GetElementAttribute(Node, TagDefine.TagAttribute.ATTRIBUTE_SHADOW_DEPTH);
+            str = m_Adapter.GetElementAttribute(Node, TagDefine.TagAttribute.shadowDepth);
             if (str != null)
             {
                 DropShadowEffect Shadow = ele.Effect as DropShadowEffect;
@@ -1861,7 +1865,7 @@ namespace ApplicationView
                 }
                 Shadow.ShadowDepth = int.Parse(str);
             }
-            str = m_Adapter.GetElementAttribute(Node, TagDefine.TagAttribute.ATTRIBUTE_SHADOW_BLUR);
+            str = m_Adapter.GetElementAttribute(Node, TagDefine.TagAttribute.shadowBlurR);
             if (str != null)
             {
                 DropShadowEffect Shadow = ele.Effect as DropShadowEffect;
@@ -1873,7 +1877,7 @@ namespace ApplicationView
                 Shadow.BlurRadius = int.Parse(str);
             }
 
-            str = m_Adapter.GetElementAttribute(Node, TagDefine.TagAttribute.ATTRIBUTE_SHADOW_OPACITY);
+            str = m_Adapter.GetElementAttribute(Node, TagDefine.TagAttribute.shadowOpacity);
             if (str != null)
             {
                 DropShadowEffect Shadow = ele.Effect as DropShadowEffect;
@@ -1884,7 +1888,7 @@ namespace ApplicationView
                 }
                 Shadow.Opacity = System.Convert.ToDouble(str);
             }
-            str = m_Adapter.GetElementAttribute(Node, TagDefine.TagAttribute.ATTRIBUTE_TEXT_CONTENT);
+            str = m_Adapter.GetElementAttribute(Node, TagDefine.TagAttribute.content);
             if (str != null)
             {
                 ele.SetText(str);
@@ -1919,7 +1923,7 @@ namespace ApplicationView
             // afterwards. These additions do not count as user edits.
             m_Doc.SetDirty(false);
 
-            string  strID = m_Adapter.GetElementAttribute(container, TagDefine.TagAttribute.ATTRIBUTE_ID);
+            string  strID = m_Adapter.GetElementAttribute(container, TagDefine.TagAttribute.id);
             ele.id = strID;
             ele.SetDocNode(container);
 
@@ -1927,20 +1931,20 @@ namespace ApplicationView
 
             Rect rect = new Rect();
             string strBuffer = m_Adapter.GetElementAttribute(container, 
-                                                             TagDefine.TagAttribute.ATTRIBUTE_LEFT);
+                                                             TagDefine.TagAttribute.x);
             // Convert.ToInt32 gives 0 for a missing left, top, width or height.
             rect.X = (double)(System.Convert.ToInt32(strBuffer));
 
             strBuffer = m_Adapter.GetElementAttribute(container, 
-                                                      TagDefine.TagAttribute.ATTRIBUTE_TOP);
+                                                      TagDefine.TagAttribute.y);
             rect.Y = (double)(System.Convert.ToInt32(strBuffer));
 
             strBuffer = m_Adapter.GetElementAttribute(container, 
-                                                      TagDefine.TagAttribute.ATTRIBUTE_WIDTH);
+                                                      TagDefine.TagAttribute.width);
             rect.Width = (double)(System.Convert.ToInt32(strBuffer));
 
             strBuffer = m_Adapter.GetElementAttribute(container, 
-                                                      TagDefine.TagAttribute.ATTRIBUTE_HEIGHT);
+                                                      TagDefine.TagAttribute.height);
             rect.Height = (double)(System.Convert.ToInt32(strBuffer));
 
             ele.SetPosition(rect.X, rect.Y);
@@ -1980,25 +1984,25 @@ namespace ApplicationView
         {
             XNode Container = null;
 
-            // background layer
-            Container = m_Adapter.GetContainer(CalendarAdapter.LayerType.LAYTYPE_BACKGROUND);
+            // year layer
+            Container = m_Adapter.GetContainer(CalendarAdapter.LayerType.YEAR);
             FindTextForRelpace(Container);
 
-            // calendar layer
-            Container = m_Adapter.GetContainer(CalendarAdapter.LayerType.LAYTYPE_CALENDAR);
+            // month layer
+            Container = m_Adapter.GetContainer(CalendarAdapter.LayerType.MONTH);
             FindTextForRelpace(Container);
 
-            // script layer
-            Container = m_Adapter.GetContainer(CalendarAdapter.LayerType.LAYTYPE_SCRIPT);
+            // day layer
+            Container = m_Adapter.GetContainer(CalendarAdapter.LayerType.DAY);
             FindTextForRelpace(Container);
 
-            // menu layer
-            Container = m_Adapter.GetContainer(CalendarAdapter.LayerType.LAYTYPE_MENU);
+            // content layer
+            Container = m_Adapter.GetContainer(CalendarAdapter.LayerType.CONTENT);
             FindTextForRelpace(Container);
 
 
-            // menu layer
-            Container = m_Adapter.GetContainer(CalendarAdapter.LayerType.LAYTYPE_MENUSHADE);
+            // chapter layer
+            Container = m_Adapter.GetContainer(CalendarAdapter.LayerType.CHAPTER);
             FindTextForRelpace(Container);
         }
 
@@ -2006,11 +2010,11 @@ namespace ApplicationView
         {
             XmlAttribute attr = null;
 
-            attr = node.Attributes[TagDefine.TagAttribute.ATTRIBUTE_TEXT_RESIZE.ToString()];
+            attr = node.Attributes[TagDefine.TagAttribute.needResize.ToString()];
             if (attr == null)
             {
                 attr =
-                    m_Doc.CreateXmlAttribute(TagDefine.TagAttribute.ATTRIBUTE_TEXT_RESIZE.ToString(), "true");
+                    m_Doc.CreateXmlAttribute(TagDefine.TagAttribute.needResize.ToString(), "true");
                 node.Attributes.Append(attr);
             }
             attr.Value = "true";
@@ -2042,19 +2046,19 @@ namespace ApplicationView
             TextBox  tb1 = new TextBox();
             XmlAttribute Attr = null;
 
-            Attr = node.Attributes[TagDefine.TagAttribute.ATTRIBUTE_TEXT_CONTENT.ToString()];
+            Attr = node.Attributes[TagDefine.TagAttribute.content.ToString()];
             if (Attr != null)
             {
                 tb1.Text = Attr.Value;
             }
 
-            Attr = node.Attributes[TagDefine.TagAttribute.ATTRIBUTE_FONT_SIZE.ToString()];
+            Attr = node.Attributes[TagDefine.TagAttribute.size.ToString()];
             if (Attr != null)
             {
                 tb1.FontSize = (double)int.Parse(Attr.Value);
             }
 
-            Attr = node.Attributes[TagDefine.TagAttribute.ATTRIBUTE_FONT_FACE.ToString()];
+            Attr = node.Attributes[TagDefine.TagAttribute.font.ToString()];
             if (Attr != null)
             {
                 tb1.FontFamily = new FontFamily(Attr.Value);
@@ -2092,7 +2096,7 @@ namespace ApplicationView
             tb1.Width = maxX;
             tb1.Height = maxY - charRect.Y + charRect.Height;
 
-            Attr = node.Attributes[TagDefine.TagAttribute.ATTRIBUTE_WIDTH.ToString()];
+            Attr = node.Attributes[TagDefine.TagAttribute.width.ToString()];
             if (Attr != null)
             {
                 // Width and height are truncated to whole numbers and written only when the node
@@ -2100,7 +2104,7 @@ namespace ApplicationView
                 Attr.Value = ((int)tb1.Width).ToString();
             }
 
-            Attr = node.Attributes[TagDefine.TagAttribute.ATTRIBUTE_HEIGHT.ToString()];
+            Attr = node.Attributes[TagDefine.TagAttribute.height.ToString()];
             if (Attr != null)
             {
                 Attr.Value = ((int)tb1.Height).ToString();
@@ -2114,7 +2118,7 @@ namespace ApplicationView
             XmlAttribute attr = null;
 
             // text element
-            if (node.Name == TagDefine.TagNode.NODE_TEXT.ToString())
+            if (node.Name == TagDefine.TagNode.text.ToString())
             {
                 // Resizing happens only when localization actually changed the node.
                 if (LocalizeText(node))
@@ -2123,15 +2127,15 @@ namespace ApplicationView
                 }
             }
             // graphictext element
-            else if (node.Name == TagDefine.TagNode.NODE_GRAPHICTEXT.ToString())
+            else if (node.Name == TagDefine.TagNode.graphictext.ToString())
             {
                 // Every graphic text node is flagged before the date check.
                 SetResizeFlag(node);
 
-                attr = node.Attributes[TagDefine.TagAttribute.ATTRIBUTE_TYPE.ToString()];
+                attr = node.Attributes[TagDefine.TagAttribute.type.ToString()];
                 // Graphic text nodes must carry a type attribute, because attr.Value is read
                 // without a null check. Only date-typed graphic text is localized.
-                if (attr.Value == TagDefine.TagNodeType.NODE_DATE.ToString())
+                if (attr.Value == TagDefine.TagNodeType.DATE.ToString())
                 {
                     if (LocalizeText(node))
                     {
@@ -2154,7 +2158,7 @@ namespace ApplicationView
 
             // A node without an id cannot be looked up in the localization table and is left
             // unchanged.
-            attr = node.Attributes[TagDefine.TagAttribute.ATTRIBUTE_ID.ToString()];
+            attr = node.Attributes[TagDefine.TagAttribute.id.ToString()];
             if (attr == null)
             {
                 return false;
@@ -2169,7 +2173,7 @@ namespace ApplicationView
 
             // The localized marker makes a second initialization skip nodes that were already
             // replaced and resized.
-            attr = node.Attributes[TagDefine.TagAttribute.ATTRIBUTE_TEXT_LOCALIZED_RESIZE.ToString()];
+            attr = node.Attributes[TagDefine.TagAttribute.localized.ToString()];
             if (attr != null && attr.Value == "true")
             {
                 return false;
@@ -2177,12 +2181,12 @@ namespace ApplicationView
 
             XmlAttribute tmp = null;
 
-            attr = textNode.Attributes[TagDefine.TagAttribute.ATTRIBUTE_TEXT_CONTENT.ToString()];
+            attr = textNode.Attributes[TagDefine.TagAttribute.content.ToString()];
             if (attr != null)
             {
                 // Only attributes the node already has are overwritten. A localized value with no
                 // counterpart on the node is dropped.
-                tmp = node.Attributes[TagDefine.TagAttribute.ATTRIBUTE_TEXT_CONTENT.ToString()];
+                tmp = node.Attributes[TagDefine.TagAttribute.content.ToString()];
 
                 if (tmp != null)
                 {
@@ -2191,10 +2195,10 @@ namespace ApplicationView
                
             }
 
-            attr = textNode.Attributes[TagDefine.TagAttribute.ATTRIBUTE_FONT_FACE.ToString()];
+            attr = textNode.Attributes[TagDefine.TagAttribute.font.ToString()];
             if (attr != null)
             {
-                tmp = node.Attributes[TagDefine.TagAttribute.ATTRIBUTE_FONT_FACE.ToString()];
+                tmp = node.Attributes[TagDefine.TagAttribute.font.ToString()];
 
                 if (tmp != null)
                 {
@@ -2202,10 +2206,10 @@ namespace ApplicationView
                 }
             }
 
-            attr = textNode.Attributes[TagDefine.TagAttribute.ATTRIBUTE_FONT_SIZE.ToString()];
+            attr = textNode.Attributes[TagDefine.TagAttribute.size.ToString()];
             if (attr != null)
             {
-                tmp = node.Attributes[TagDefine.TagAttribute.ATTRIBUTE_FONT_SIZE.ToString()];
+                tmp = node.Attributes[TagDefine.TagAttribute.size.ToString()];
 
                 if (tmp != null)
                 {
@@ -2215,7 +2219,7 @@ namespace ApplicationView
 
             // The marker is appended only after a successful lookup, so nodes without a
             // localization entry are checked again on the next run.
-            attr = m_Doc.CreateXmlAttribute(TagDefine.TagAttribute.ATTRIBUTE_TEXT_LOCALIZED_RESIZE.ToString(), "true");
+            attr = m_Doc.CreateXmlAttribute(TagDefine.TagAttribute.localized.ToString(), "true");
             node.Attributes.Append(attr);
 
             return true;
@@ -2378,9 +2382,9 @@ namespace ApplicationView
             binding = new Binding();
             binding.Mode = BindingMode.OneWayToSource;
             binding.Source = binder;
-            binding.XPath = AppDocument.s_NameSpace + ":" + TagDefine.TagNode.NODE_DECORATION
-                            + "[@" + TagDefine.TagAttribute.ATTRIBUTE_ID + "='" + ele.id + "']" + "/@"
-                            + TagDefine.TagAttribute.ATTRIBUTE_SHADOW_COLOR;
+            binding.XPath = AppDocument.s_NameSpace + ":" + TagDefine.TagNode.decoration
+                            + "[@" + TagDefine.TagAttribute.id + "='" + ele.id + "']" + "/@"
+                            + TagDefine.TagAttribute.shadowColor;
             // Shadow bindings attach only while Effect is still a DropShadowEffect, which
             // CreateDecoration guarantees by setting one before binding.
             DropShadowEffect Shadow = ele.Effect as DropShadowEffect;
@@ -2391,9 +2395,9 @@ namespace ApplicationView
             binding = new Binding();
             binding.Mode = BindingMode.OneWayToSource;
             binding.Source = binder;
-            binding.XPath = AppDocument.s_NameSpace + ":" + TagDefine.TagNode.NODE_DECORATION
-                            + "[@" + TagDefine.TagAttribute.ATTRIBUTE_ID + "='" + ele.id + "']" + "/@"
-                            + TagDefine.TagAttribute.ATTRIBUTE_SHADOW_DIRECTION;
+            binding.XPath = AppDocument.s_NameSpace + ":" + TagDefine.TagNode.decoration
+                            + "[@" + TagDefine.TagAttribute.id + "='" + ele.id + "']" + "/@"
+                            + TagDefine.TagAttribute.shadowDir;
 
             if (Shadow != null)
             {
@@ -2402,9 +2406,9 @@ namespace ApplicationView
             binding = new Binding();
             binding.Mode = BindingMode.OneWayToSource;
             binding.Source = binder;
-            binding.XPath = AppDocument.s_NameSpace + ":" + TagDefine.TagNode.NODE_DECORATION
-                            + "[@" + TagDefine.TagAttribute.ATTRIBUTE_ID + "='" + ele.id + "']" + "/@"
-                            + TagDefine.TagAttribute.ATTRIBUTE_SHADOW_DEPTH;
+            binding.XPath = AppDocument.s_NameSpace + ":" + TagDefine.TagNode.decoration
+                            + "[@" + TagDefine.TagAttribute.id + "='" + ele.id + "']" + "/@"
+                            + TagDefine.TagAttribute.shadowDepth;
 
             if (Shadow != null)
             {
@@ -2413,9 +2417,9 @@ namespace ApplicationView
             binding = new Binding();
             binding.Mode = BindingMode.OneWayToSource;
             binding.Source = binder;
-            binding.XPath = AppDocument.s_NameSpace + ":" + TagDefine.TagNode.NODE_DECORATION
-                            + "[@" + TagDefine.TagAttribute.ATTRIBUTE_ID + "='" + ele.id + "']" + "/@"
-                            + TagDefine.TagAttribute.ATTRIBUTE_SHADOW_BLUR;
+            binding.XPath = AppDocument.s_NameSpace + ":" + TagDefine.TagNode.decoration
+                            + "[@" + TagDefine.TagAttribute.id + "='" + ele.id + "']" + "/@"
+                            + TagDefine.TagAttribute.shadowBlurR;
 
             if (Shadow != null)
             {
@@ -2424,9 +2428,9 @@ namespace ApplicationView
             binding = new Binding();
             binding.Mode = BindingMode.OneWayToSource;
             binding.Source = binder;
-            binding.XPath = AppDocument.s_NameSpace + ":" + TagDefine.TagNode.NODE_DECORATION
-                            + "[@" + TagDefine.TagAttribute.ATTRIBUTE_ID + "='" + ele.id + "']" + "/@"
-                            + TagDefine.TagAttribute.ATTRIBUTE_SHADOW_OPACITY;
+            binding.XPath = AppDocument.s_NameSpace + ":" + TagDefine.TagNode.decoration
+                            + "[@" + TagDefine.TagAttribute.id + "='" + ele.id + "']" + "/@"
+                            + TagDefine.TagAttribute.shadowOpacity;
 
             if (Shadow != null)
             {
@@ -2530,9 +2534,9 @@ namespace ApplicationView
             binding = new Binding();
             binding.Mode = BindingMode.OneWayToSource;
             binding.Source = binder;
-            binding.XPath = AppDocument.s_NameSpace + ":" + TagDefine.TagNode.NODE_GRAPHICBUTTON
-                            + "[@" + TagDefine.TagAttribute.ATTRIBUTE_ID + "='" + ele.id + "']" + "/@"
-                            + TagDefine.TagAttribute.ATTRIBUTE_SHADOW_COLOR;
+            binding.XPath = AppDocument.s_NameSpace + ":" + TagDefine.TagNode.graphicbutton
+                            + "[@" + TagDefine.TagAttribute.id + "='" + ele.id + "']" + "/@"
+                            + TagDefine.TagAttribute.shadowColor;
             DropShadowEffect Shadow = ele.Effect as DropShadowEffect;
             if (Shadow != null)
             {
@@ -2542,9 +2546,9 @@ namespace ApplicationView
             binding = new Binding();
             binding.Mode = BindingMode.OneWayToSource;
             binding.Source = binder;
-            binding.XPath = AppDocument.s_NameSpace + ":" + TagDefine.TagNode.NODE_GRAPHICBUTTON
-                            + "[@" + TagDefine.TagAttribute.ATTRIBUTE_ID + "='" + ele.id + "']" + "/@"
-                            + TagDefine.TagAttribute.ATTRIBUTE_SHADOW_DIRECTION;
+            binding.XPath = AppDocument.s_NameSpace + ":" + TagDefine.TagNode.graphicbutton
+                            + "[@" + TagDefine.TagAttribute.id + "='" + ele.id + "']" + "/@"
+                            + TagDefine.TagAttribute.shadowDir;
             if (Shadow != null)
             {
                 BindingOperations.SetBinding(Shadow, DropShadowEffect.DirectionProperty, binding);
@@ -2552,9 +2556,9 @@ namespace ApplicationView
             binding = new Binding();
             binding.Mode = BindingMode.OneWayToSource;
             binding.Source = binder;
-            binding.XPath = AppDocument.s_NameSpace + ":" + TagDefine.TagNode.NODE_GRAPHICBUTTON
-                            + "[@" + TagDefine.TagAttribute.ATTRIBUTE_ID + "='" + ele.id + "']" + "/@"
-                            + TagDefine.TagAttribute.ATTRIBUTE_SHADOW_DEPTH;
+            binding.XPath = AppDocument.s_NameSpace + ":" + TagDefine.TagNode.graphicbutton
+                            + "[@" + TagDefine.TagAttribute.id + "='" + ele.id + "']" + "/@"
+                            + TagDefine.TagAttribute.shadowDepth;
             if (Shadow != null)
             {
                 BindingOperations.SetBinding(Shadow, DropShadowEffect.ShadowDepthProperty, binding);
@@ -2562,9 +2566,9 @@ namespace ApplicationView
             binding = new Binding();
             binding.Mode = BindingMode.OneWayToSource;
             binding.Source = binder;
-            binding.XPath = AppDocument.s_NameSpace + ":" + TagDefine.TagNode.NODE_GRAPHICBUTTON
-                            + "[@" + TagDefine.TagAttribute.ATTRIBUTE_ID + "='" + ele.id + "']" + "/@"
-                            + TagDefine.TagAttribute.ATTRIBUTE_SHADOW_BLUR;
+            binding.XPath = AppDocument.s_NameSpace + ":" + TagDefine.TagNode.graphicbutton
+                            + "[@" + TagDefine.TagAttribute.id + "='" + ele.id + "']" + "/@"
+                            + TagDefine.TagAttribute.shadowBlurR;
             if (Shadow != null)
             {
                 BindingOperations.SetBinding(Shadow, DropShadowEffect.BlurRadiusProperty, binding);
@@ -2572,9 +2576,9 @@ namespace ApplicationView
             binding = new Binding();
             binding.Mode = BindingMode.OneWayToSource;
             binding.Source = binder;
-            binding.XPath = AppDocument.s_NameSpace + ":" + TagDefine.TagNode.NODE_GRAPHICBUTTON
-                            + "[@" + TagDefine.TagAttribute.ATTRIBUTE_ID + "='" + ele.id + "']" + "/@"
-                            + TagDefine.TagAttribute.ATTRIBUTE_SHADOW_OPACITY;
+            binding.XPath = AppDocument.s_NameSpace + ":" + TagDefine.TagNode.graphicbutton
+                            + "[@" + TagDefine.TagAttribute.id + "='" + ele.id + "']" + "/@"
+                            + TagDefine.TagAttribute.shadowOpacity;
             if (Shadow != null)
             {
                 BindingOperations.SetBinding(Shadow, DropShadowEffect.OpacityProperty, binding);
@@ -2711,9 +2715,9 @@ namespace ApplicationView
             binding = new Binding();
             binding.Mode = BindingMode.OneWayToSource;
             binding.Source = binder;
-            binding.XPath = AppDocument.s_NameSpace + ":" + TagDefine.TagNode.NODE_TEXT
-                            + "[@" + TagDefine.TagAttribute.ATTRIBUTE_ID + "='" + ele.id + "']" + "/@"
-                            + TagDefine.TagAttribute.ATTRIBUTE_SHADOW_COLOR;
+            binding.XPath = AppDocument.s_NameSpace + ":" + TagDefine.TagNode.text
+                            + "[@" + TagDefine.TagAttribute.id + "='" + ele.id + "']" + "/@"
+                            + TagDefine.TagAttribute.shadowColor;
 
             DropShadowEffect Shadow = ele.Effect as DropShadowEffect;
             if (Shadow != null)
@@ -2723,9 +2727,9 @@ namespace ApplicationView
             binding = new Binding();
             binding.Mode = BindingMode.OneWayToSource;
             binding.Source = binder;
-            binding.XPath = AppDocument.s_NameSpace + ":" + TagDefine.TagNode.NODE_TEXT
-                            + "[@" + TagDefine.TagAttribute.ATTRIBUTE_ID + "='" + ele.id + "']" + "/@"
-                            + TagDefine.TagAttribute.ATTRIBUTE_SHADOW_DIRECTION;
+            binding.XPath = AppDocument.s_NameSpace + ":" + TagDefine.TagNode.text
+                            + "[@" + TagDefine.TagAttribute.id + "='" + ele.id + "']" + "/@"
+                            + TagDefine.TagAttribute.shadowDir;
             if (Shadow != null)
             {
                 BindingOperations.SetBinding(Shadow, DropShadowEffect.DirectionProperty, binding);
@@ -2733,9 +2737,9 @@ namespace ApplicationView
             binding = new Binding();
             binding.Mode = BindingMode.OneWayToSource;
             binding.Source = binder;
-            binding.XPath = AppDocument.s_NameSpace + ":" + TagDefine.TagNode.NODE_TEXT
-                            + "[@" + TagDefine.TagAttribute.ATTRIBUTE_ID + "='" + ele.id + "']" + "/@"
-                            + TagDefine.TagAttribute.ATTRIBUTE_SHADOW_DEPTH;
+            binding.XPath = AppDocument.s_NameSpace + ":" + TagDefine.TagNode.text
+                            + "[@" + TagDefine.TagAttribute.id + "='" + ele.id + "']" + "/@"
+                            + TagDefine.TagAttribute.shadowDepth;
             if (Shadow != null)
             {
                 BindingOperations.SetBinding(Shadow, DropShadowEffect.ShadowDepthProperty, binding);
@@ -2743,9 +2747,9 @@ namespace ApplicationView
             binding = new Binding();
             binding.Mode = BindingMode.OneWayToSource;
             binding.Source = binder;
-            binding.XPath = AppDocument.s_NameSpace + ":" + TagDefine.TagNode.NODE_TEXT
-                            + "[@" + TagDefine.TagAttribute.ATTRIBUTE_ID + "='" + ele.id + "']" + "/@"
-                            + TagDefine.TagAttribute.ATTRIBUTE_SHADOW_BLUR;
+            binding.XPath = AppDocument.s_NameSpace + ":" + TagDefine.TagNode.text
+                            + "[@" + TagDefine.TagAttribute.id + "='" + ele.id + "']" + "/@"
+                            + TagDefine.TagAttribute.shadowBlurR;
             if (Shadow != null)
             {
                 BindingOperations.SetBinding(Shadow, DropShadowEffect.BlurRadiusProperty, binding);
@@ -2753,9 +2757,9 @@ namespace ApplicationView
             binding = new Binding();
             binding.Mode = BindingMode.OneWayToSource;
             binding.Source = binder;
-            binding.XPath = AppDocument.s_NameSpace + ":" + TagDefine.TagNode.NODE_TEXT
-                            + "[@" + TagDefine.TagAttribute.ATTRIBUTE_ID + "='" + ele.id + "']" + "/@"
-                            + TagDefine.TagAttribute.ATTRIBUTE_SHADOW_OPACITY;
+            binding.XPath = AppDocument.s_NameSpace + ":" + TagDefine.TagNode.text
+                            + "[@" + TagDefine.TagAttribute.id + "='" + ele.id + "']" + "/@"
+                            + TagDefine.TagAttribute.shadowOpacity;
             if (Shadow != null)
             {
                 BindingOperations.SetBinding(Shadow, DropShadowEffect.OpacityProperty, binding);
@@ -3106,9 +3110,9 @@ namespace ApplicationView
             binding = new Binding();
             binding.Mode = BindingMode.OneWayToSource;
             binding.Source = binder;
-            binding.XPath = AppDocument.s_NameSpace + ":" + TagDefine.TagNode.NODE_GRAPHICTEXT
-                            + "[@" + TagDefine.TagAttribute.ATTRIBUTE_ID + "='" + ele.id + "']" + "/@"
-                            + TagDefine.TagAttribute.ATTRIBUTE_SHADOW_COLOR;
+            binding.XPath = AppDocument.s_NameSpace + ":" + TagDefine.TagNode.graphictext
+                            + "[@" + TagDefine.TagAttribute.id + "='" + ele.id + "']" + "/@"
+                            + TagDefine.TagAttribute.shadowColor;
 
             DropShadowEffect Shadow = ele.Effect as DropShadowEffect;
             if (Shadow != null)
@@ -3118,9 +3122,9 @@ namespace ApplicationView
             binding = new Binding();
             binding.Mode = BindingMode.OneWayToSource;
             binding.Source = binder;
-            binding.XPath = AppDocument.s_NameSpace + ":" + TagDefine.TagNode.NODE_GRAPHICTEXT
-                            + "[@" + TagDefine.TagAttribute.ATTRIBUTE_ID + "='" + ele.id + "']" + "/@"
-                            + TagDefine.TagAttribute.ATTRIBUTE_SHADOW_DIRECTION;
+            binding.XPath = AppDocument.s_NameSpace + ":" + TagDefine.TagNode.graphictext
+                            + "[@" + TagDefine.TagAttribute.id + "='" + ele.id + "']" + "/@"
+                            + TagDefine.TagAttribute.shadowDir;
             if (Shadow != null)
             {
                 BindingOperations.SetBinding(Shadow, DropShadowEffect.DirectionProperty, binding);
@@ -3128,9 +3132,9 @@ namespace ApplicationView
             binding = new Binding();
             binding.Mode = BindingMode.OneWayToSource;
             binding.Source = binder;
-            binding.XPath = AppDocument.s_NameSpace + ":" + TagDefine.TagNode.NODE_GRAPHICTEXT
-                            + "[@" + TagDefine.TagAttribute.ATTRIBUTE_ID + "='" + ele.id + "']" + "/@"
-                            + TagDefine.TagAttribute.ATTRIBUTE_SHADOW_DEPTH;
+            binding.XPath = AppDocument.s_NameSpace + ":" + TagDefine.TagNode.graphictext
+                            + "[@" + TagDefine.TagAttribute.id + "='" + ele.id + "']" + "/@"
+                            + TagDefine.TagAttribute.shadowDepth;
             if (Shadow != null)
             {
                 BindingOperations.SetBinding(Shadow, DropShadowEffect.ShadowDepthProperty, binding);
@@ -3138,9 +3142,9 @@ namespace ApplicationView
             binding = new Binding();
             binding.Mode = BindingMode.OneWayToSource;
             binding.Source = binder;
-            binding.XPath = AppDocument.s_NameSpace + ":" + TagDefine.TagNode.NODE_GRAPHICTEXT
-                            + "[@" + TagDefine.TagAttribute.ATTRIBUTE_ID + "='" + ele.id + "']" + "/@"
-                            + TagDefine.TagAttribute.ATTRIBUTE_SHADOW_BLUR;
+            binding.XPath = AppDocument.s_NameSpace + ":" + TagDefine.TagNode.graphictext
+                            + "[@" + TagDefine.TagAttribute.id + "='" + ele.id + "']" + "/@"
+                            + TagDefine.TagAttribute.shadowBlurR;
             if (Shadow != null)
             {
                 BindingOperations.SetBinding(Shadow, DropShadowEffect.BlurRadiusProperty, binding);
@@ -3148,9 +3152,9 @@ namespace ApplicationView
             binding = new Binding();
             binding.Mode = BindingMode.OneWayToSource;
             binding.Source = binder;
-            binding.XPath = AppDocument.s_NameSpace + ":" + TagDefine.TagNode.NODE_GRAPHICTEXT
-                            + "[@" + TagDefine.TagAttribute.ATTRIBUTE_ID + "='" + ele.id + "']" + "/@"
-                            + TagDefine.TagAttribute.ATTRIBUTE_SHADOW_OPACITY;
+            binding.XPath = AppDocument.s_NameSpace + ":" + TagDefine.TagNode.graphictext
+                            + "[@" + TagDefine.TagAttribute.id + "='" + ele.id + "']" + "/@"
+                            + TagDefine.TagAttribute.shadowOpacity;
             if (Shadow != null)
             {
                 BindingOperations.SetBinding(Shadow, DropShadowEffect.OpacityProperty, binding);

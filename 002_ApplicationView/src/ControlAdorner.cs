@@ -803,6 +803,33 @@ namespace ApplicationView
             }
         }
 
+        /// <summary>
+        /// A drag on the element itself: the offset is in the parent's coordinates, so it moves
+        /// every focused element as it stands. While text is edited the drag extends the text
+        /// selection instead. False when the element may not move.
+        /// </summary>
+        public bool MoveAdorner(double x, double y)
+        {
+            if (isEditing)
+            {
+                TextElement textElement = m_adornedElement as TextElement;
+                if (textElement != null)
+                {
+                    textElement.DragSelectText(x, y);
+                }
+                return true;
+            }
+            if (!CanMove)
+            {
+                return false;
+            }
+            foreach (FrameworkElement element in UIProxy.m_FocusList)
+            {
+                MoveElement(element, x, y);
+            }
+            return true;
+        }
+
         public void MoveElement(FrameworkElement fel, double x, double y)
         {
             double toplocation = Canvas.GetLeft(fel);
@@ -972,8 +999,7 @@ namespace ApplicationView
 
         public bool IsHandleByAdorner(MouseButtonEventArgs e)
         {
-            // Every check after the first uses topRight's size as the hit rectangle for its own
-            // handle.
+            // Each handle is hit-tested against its own size.
             Point p = e.GetPosition(topLeft);
             Rect rc = new Rect(0, 0, topLeft.DesiredSize.Width, topLeft.DesiredSize.Height);
             if (rc.Contains(p))
@@ -989,42 +1015,42 @@ namespace ApplicationView
             }
 
             p = e.GetPosition(bottomLeft);
-            rc = new Rect(0, 0, topRight.DesiredSize.Width, topRight.DesiredSize.Height);
+            rc = new Rect(0, 0, bottomLeft.DesiredSize.Width, bottomLeft.DesiredSize.Height);
             if (rc.Contains(p))
             {
                 return true;
             }
 
             p = e.GetPosition(bottomRight);
-            rc = new Rect(0, 0, topRight.DesiredSize.Width, topRight.DesiredSize.Height);
+            rc = new Rect(0, 0, bottomRight.DesiredSize.Width, bottomRight.DesiredSize.Height);
             if (rc.Contains(p))
             {
                 return true;
             }
 
             p = e.GetPosition(top);
-            rc = new Rect(0, 0, topRight.DesiredSize.Width, topRight.DesiredSize.Height);
+            rc = new Rect(0, 0, top.DesiredSize.Width, top.DesiredSize.Height);
             if (rc.Contains(p))
             {
                 return true;
             }
 
             p = e.GetPosition(bottom);
-            rc = new Rect(0, 0, topRight.DesiredSize.Width, topRight.DesiredSize.Height);
+            rc = new Rect(0, 0, bottom.DesiredSize.Width, bottom.DesiredSize.Height);
             if (rc.Contains(p))
             {
                 return true;
             }
 
             p = e.GetPosition(left);
-            rc = new Rect(0, 0, topRight.DesiredSize.Width, topRight.DesiredSize.Height);
+            rc = new Rect(0, 0, left.DesiredSize.Width, left.DesiredSize.Height);
             if (rc.Contains(p))
             {
                 return true;
             }
 
             p = e.GetPosition(right);
-            rc = new Rect(0, 0, topRight.DesiredSize.Width, topRight.DesiredSize.Height);
+            rc = new Rect(0, 0, right.DesiredSize.Width, right.DesiredSize.Height);
             if (rc.Contains(p))
             {
                 return true;

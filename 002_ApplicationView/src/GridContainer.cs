@@ -470,7 +470,7 @@ namespace ApplicationView
         /// The constructor shares this GridInfo, but CopyData then replaces it with a clone, so the
         /// copy does not share grid settings.
         /// </summary>
-        public FrameworkElement Clone()
+        public override FrameworkElement Clone()
         {
             GridContainer target = new GridContainer(m_Template, _GridInfo);
             FrameworkElement obj = target;
@@ -519,32 +519,32 @@ namespace ApplicationView
             {
                 vAttr.Value = Row.ToString();
             }
-            vAttr = m_DocNode.Attributes[TagDefine.TagAttribute.hgap.ToString()];
+            vAttr = m_DocNode.Attributes[TagDefine.TagAttribute.hGap.ToString()];
             if (vAttr != null)
             {
                 vAttr.Value = HGap.ToString();
             }
-            vAttr = m_DocNode.Attributes[TagDefine.TagAttribute.vgap.ToString()];
+            vAttr = m_DocNode.Attributes[TagDefine.TagAttribute.vGap.ToString()];
             if (vAttr != null)
             {
                 vAttr.Value = VGap.ToString();
             }
-            vAttr = m_DocNode.Attributes[TagDefine.TagAttribute.topmargin.ToString()];
+            vAttr = m_DocNode.Attributes[TagDefine.TagAttribute.topMargin.ToString()];
             if (vAttr != null)
             {
                 vAttr.Value = TopMargin.ToString();
             }
-            vAttr = m_DocNode.Attributes[TagDefine.TagAttribute.bottommargin.ToString()];
+            vAttr = m_DocNode.Attributes[TagDefine.TagAttribute.bottomMargin.ToString()];
             if (vAttr != null)
             {
                 vAttr.Value = BottomMargin.ToString();
             }
-            vAttr = m_DocNode.Attributes[TagDefine.TagAttribute.leftmargin.ToString()];
+            vAttr = m_DocNode.Attributes[TagDefine.TagAttribute.leftMargin.ToString()];
             if (vAttr != null)
             {
                 vAttr.Value = LeftMargin.ToString();
             }
-            vAttr = m_DocNode.Attributes[TagDefine.TagAttribute.rightmargin.ToString()];
+            vAttr = m_DocNode.Attributes[TagDefine.TagAttribute.rightMargin.ToString()];
             if (vAttr != null)
             {
                 vAttr.Value = RightMargin.ToString();
@@ -567,7 +567,7 @@ namespace ApplicationView
                 XmlNode item;
                 Rect rcItem;
                 item = m_DocNode.ChildNodes[0];
-                vAttr = item.Attributes[TagDefine.TagAttribute.designmode.ToString()];
+                vAttr = item.Attributes[TagDefine.TagAttribute.type.ToString()];
                 if (vAttr != null && vAttr.Value.ToString() == "TEMPLATE")
                 {
                     rcItem = _GridInfo.GetGridRect(0, 0);

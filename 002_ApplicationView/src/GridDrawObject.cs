@@ -75,13 +75,12 @@ namespace ApplicationView
         }
 
         /// <summary>
-        /// Zero-based cell indices; an index equal to the count passes the check and gives a rect
-        /// past the last cell.
+        /// Zero-based cell indices; an index outside the grid throws.
         /// </summary>
         public Rect GetGridRect(int nX, int nY)
         {
             Rect gridRC = new Rect();
-            if (nX > m_nColumn || nY > m_nRow)
+            if (nX >= m_nColumn || nY >= m_nRow)
             {
                 throw new ArgumentOutOfRangeException();
             }
@@ -261,10 +260,10 @@ namespace ApplicationView
             m_GridInfo.m_BottomMargin = (int)(m_LayoutGridInfo.m_BottomMargin * hRation);
             m_GridInfo.m_LeftMargin = (int)(m_LayoutGridInfo.m_LeftMargin * wRation);
             m_GridInfo.m_RightMargin = (int)(m_LayoutGridInfo.m_RightMargin * wRation);
-            // m_HGap scales with the width ratio and m_VGap with the height ratio, though m_HGap
-            // spaces rows and m_VGap spaces columns.
-            m_GridInfo.m_HGap = (int)(m_LayoutGridInfo.m_HGap * wRation);
-            m_GridInfo.m_VGap = (int)(m_LayoutGridInfo.m_VGap * hRation);
+            // m_HGap spaces rows and scales with the height ratio; m_VGap spaces columns and
+            // scales with the width ratio.
+            m_GridInfo.m_HGap = (int)(m_LayoutGridInfo.m_HGap * hRation);
+            m_GridInfo.m_VGap = (int)(m_LayoutGridInfo.m_VGap * wRation);
 
             // The area size stays fractional, so cell sizes derive from unrounded totals minus
             // rounded margins.

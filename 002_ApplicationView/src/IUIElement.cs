@@ -3,7 +3,7 @@ using System.Windows.Controls;
 using System.Windows.Input;
 using System.Xml;
 using ApplicationDoc;
-using ApplicationDoc.TagDefine;
+using static ApplicationDoc.TagDefine;
 
 namespace ApplicationView
 {

@@ -288,17 +288,17 @@ namespace ApplicationView
                 return false;
             // Only existing attributes are updated, and never created. A path that is null or not
             // on disk leaves the attribute's old value.
-            XmlNode curNode = m_DocNode.Attributes[TagDefine.TagAttribute.eFrame.ToString()];
+            XmlNode curNode = m_DocNode.Attributes[TagDefine.TagAttribute.imageFrame.ToString()];
             if (curNode != null && File.Exists(FrameFile))
             {
                 curNode.Value = FrameFile;
             }
-            curNode = m_DocNode.Attributes[TagDefine.TagAttribute.eHighLightImage.ToString()];
+            curNode = m_DocNode.Attributes[TagDefine.TagAttribute.imageHighlight.ToString()];
             if (curNode != null && File.Exists(HighlightFile))
             {
                 curNode.Value = HighlightFile;
             }
-            curNode = m_DocNode.Attributes[TagDefine.TagAttribute.eBody.ToString()];
+            curNode = m_DocNode.Attributes[TagDefine.TagAttribute.imageBody.ToString()];
             if (curNode != null && File.Exists(BodyFile))
             {
                 curNode.Value = BodyFile;

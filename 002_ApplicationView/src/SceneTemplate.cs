@@ -1,6 +1,5 @@
 namespace ApplicationView
 {
-    using XmlDocView;
     using System.Xml.Xsl;
     using System.Windows.Controls;
     using System.Windows;

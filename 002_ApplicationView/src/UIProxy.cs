@@ -10,12 +10,11 @@ namespace ApplicationView
     using ApplicationDoc;
 
     /// <summary>
-    /// Static editor state shared across views. The focus list is used only once something has
-    /// assigned it.
+    /// Static editor state shared across views. The focus list holds the selected elements.
     /// </summary>
     public static class UIProxy
     {
-        public static List<UIElement> m_FocusList;
+        public static List<UIElement> m_FocusList = new List<UIElement>();
         public static bool isEditingText;
         public static bool isDraging;
         public static bool Handled;
@@ -62,10 +61,10 @@ namespace ApplicationView
                 if (gridNode.Name == "gridcontainer")
                 {
                     m_SourceNode = SourceNode;
-                    // The designmode attribute must exist on a node inside a grid; TEXT and NUMBER
+                    // The type attribute must exist on a node inside a grid; TEXT and NUMBER
                     // match their own type, and any other value matches both the photo and title
                     // number types.
-                    XmlAttribute vAttr = SourceNode.Attributes[TagDefine.TagAttribute.designmode.ToString()];
+                    XmlAttribute vAttr = SourceNode.Attributes[TagDefine.TagAttribute.type.ToString()];
                     XmlNodeList nodeList = null;
                     if (vAttr.Value == "TEXT")
                     {
@@ -122,8 +121,8 @@ namespace ApplicationView
             TextElement textEle = element as TextElement;
             if (textEle == null)
             {
-                TargetNode.Attributes[TagDefine.TagAttribute.fontsize.ToString()].Value = SourceNode.Attributes[TagDefine.TagAttribute.fontsize.ToString()].Value;
-                TargetNode.Attributes[TagDefine.TagAttribute.fontfamily.ToString()].Value = SourceNode.Attributes[TagDefine.TagAttribute.fontfamily.ToString()].Value;
+                TargetNode.Attributes[TagDefine.TagAttribute.size.ToString()].Value = SourceNode.Attributes[TagDefine.TagAttribute.size.ToString()].Value;
+                TargetNode.Attributes[TagDefine.TagAttribute.font.ToString()].Value = SourceNode.Attributes[TagDefine.TagAttribute.font.ToString()].Value;
                 TargetNode.Attributes[TagDefine.TagAttribute.color.ToString()].Value = SourceNode.Attributes[TagDefine.TagAttribute.color.ToString()].Value;
                 TargetNode.Attributes[TagDefine.TagAttribute.bold.ToString()].Value = SourceNode.Attributes[TagDefine.TagAttribute.bold.ToString()].Value;
                 TargetNode.Attributes[TagDefine.TagAttribute.underline.ToString()].Value = SourceNode.Attributes[TagDefine.TagAttribute.underline.ToString()].Value;
