@@ -41,15 +41,6 @@ namespace ApplicationView
             }
         }
 
-        public override bool RemoveChild(UIElement ele)
-        {
-            foreach (SceneTemplate scene in m_ScrollList)
-            {
-                scene.Remove(ele);
-            }
-            return base.RemoveChild(ele);
-        }
-
         public override FrameworkElement Clone()
         {
             ScrollContainer target = new ScrollContainer(m_Template);
