@@ -75,12 +75,13 @@ namespace ApplicationView
         }
 
         /// <summary>
-        /// Zero-based cell indices; an index outside the grid throws.
+        /// Zero-based cell indices; an index equal to the count passes the check and gives a rect
+        /// past the last cell.
         /// </summary>
         public Rect GetGridRect(int nX, int nY)
         {
             Rect gridRC = new Rect();
-            if (nX >= m_nColumn || nY >= m_nRow)
+            if (nX > m_nColumn || nY > m_nRow)
             {
                 throw new ArgumentOutOfRangeException();
             }

@@ -332,7 +332,7 @@ namespace ApplicationView
                 TextTools.SetAttribute(null);
                 return;
             }
-            if (TextTools.GetTextTools() == null && (UIProxy.m_layer == null || !TextTools.InitTextTools(UIProxy.m_layer)))
+            if (UIProxy.m_layer == null || !TextTools.InitTextTools(UIProxy.m_layer))
             {
                 return;
             }
