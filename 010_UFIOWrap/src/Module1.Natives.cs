@@ -52,10 +52,6 @@ internal partial class Module1
 
     [MethodImpl(MethodImplOptions.Unmanaged | MethodImplOptions.PreserveSig)]
     [SuppressUnmanagedCodeSecurity]
-    public static extern void he();
-
-    [MethodImpl(MethodImplOptions.Unmanaged | MethodImplOptions.PreserveSig)]
-    [SuppressUnmanagedCodeSecurity]
     public static extern void _app_exit_callback();
 
     [MethodImpl(MethodImplOptions.Unmanaged | MethodImplOptions.PreserveSig)]
@@ -119,5 +115,19 @@ internal partial class Module1
       if (handle == null)
         return null;
       return ((GCHandle)handle).Target;
+    }
+
+    /// <summary>
+    /// Frees the lock object's handle and empties the slot, so that the next AddLockRef starts
+    /// afresh.
+    /// </summary>
+    [DebuggerStepThrough]
+    internal static unsafe void he()
+    {
+      ValueType handle = GetDomainHandle();
+      if (handle == null)
+        return;
+      ((GCHandle)handle).Free();
+      handleSlot = null;
     }
 }
