@@ -1,3 +1,4 @@
+using System.Runtime.CompilerServices;
 using System.Runtime.InteropServices;
 
 namespace PelviVel
@@ -56,19 +57,29 @@ namespace PelviVel
 
     public partial class BurnMgrClass
     {
+        [method: MethodImpl(MethodImplOptions.InternalCall, MethodCodeType=MethodCodeType.Runtime)]
         public virtual extern event _IBurnMgrEvents_OnFunctionEventHandler OnFunction;
+        [method: MethodImpl(MethodImplOptions.InternalCall, MethodCodeType=MethodCodeType.Runtime)]
         public virtual extern event _IBurnMgrEvents_OnProgressEventHandler OnProgress;
+        [method: MethodImpl(MethodImplOptions.InternalCall, MethodCodeType=MethodCodeType.Runtime)]
         public virtual extern event _IBurnMgrEvents_OnProgressSetTotalStepEventHandler OnProgressSetTotalStep;
+        [method: MethodImpl(MethodImplOptions.InternalCall, MethodCodeType=MethodCodeType.Runtime)]
         public virtual extern event _IBurnMgrEvents_OnRemainTimeEventHandler OnRemainTime;
     }
 
     public partial class BurnDeviceUtilClass
     {
+        [method: MethodImpl(MethodImplOptions.InternalCall, MethodCodeType=MethodCodeType.Runtime)]
         public virtual extern event _IBurnDeviceUtilEvents_OnDeviceChangeNotifyEventHandler OnDeviceChangeNotify;
+        [method: MethodImpl(MethodImplOptions.InternalCall, MethodCodeType=MethodCodeType.Runtime)]
         public virtual extern event _IBurnDeviceUtilEvents_OnFeedbackMsgEventHandler OnFeedbackMsg;
+        [method: MethodImpl(MethodImplOptions.InternalCall, MethodCodeType=MethodCodeType.Runtime)]
         public virtual extern event _IBurnDeviceUtilEvents_OnFeedbackSMsgEventHandler OnFeedbackSMsg;
+        [method: MethodImpl(MethodImplOptions.InternalCall, MethodCodeType=MethodCodeType.Runtime)]
         public virtual extern event _IBurnDeviceUtilEvents_OnProgressEventHandler OnProgress;
+        [method: MethodImpl(MethodImplOptions.InternalCall, MethodCodeType=MethodCodeType.Runtime)]
         public virtual extern event _IBurnDeviceUtilEvents_OnProgressSetTotalStepEventHandler OnProgressSetTotalStep;
+        [method: MethodImpl(MethodImplOptions.InternalCall, MethodCodeType=MethodCodeType.Runtime)]
         public virtual extern event _IBurnDeviceUtilEvents_OnRemainTimeEventHandler OnRemainTime;
     }
 }

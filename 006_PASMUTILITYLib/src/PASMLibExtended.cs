@@ -307,6 +307,7 @@ namespace PASMUTILITYLib
         [MethodImpl(MethodImplOptions.InternalCall, MethodCodeType=MethodCodeType.Runtime)]
 	    public extern virtual int GetMessageCount([MarshalAs(UnmanagedType.BStr)] string szMessageType);
 
+        [method: MethodImpl(MethodImplOptions.InternalCall, MethodCodeType=MethodCodeType.Runtime)]
         public virtual extern event _XIMessageManagerEvents_OnConditionEventHandler OnCondition;
     }
 }

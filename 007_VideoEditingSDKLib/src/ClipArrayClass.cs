@@ -80,9 +80,9 @@ namespace VideoEditingSDKLib
     public virtual extern void Remove([MarshalAs(UnmanagedType.Struct), In] object value);
     [MethodImpl(MethodImplOptions.InternalCall, MethodCodeType=MethodCodeType.Runtime)]
     public virtual extern void RemoveAt([In] int index);
-    extern object IList.this[int index] { get; set; }
-    extern bool IList.IsReadOnly { get; }
-    extern bool IList.IsFixedSize { get; }
+    extern object IList.this[int index] { [MethodImpl(MethodImplOptions.InternalCall, MethodCodeType=MethodCodeType.Runtime)] get; [MethodImpl(MethodImplOptions.InternalCall, MethodCodeType=MethodCodeType.Runtime)] set; }
+    extern bool IList.IsReadOnly { [MethodImpl(MethodImplOptions.InternalCall, MethodCodeType=MethodCodeType.Runtime)] get; }
+    extern bool IList.IsFixedSize { [MethodImpl(MethodImplOptions.InternalCall, MethodCodeType=MethodCodeType.Runtime)] get; }
     [MethodImpl(MethodImplOptions.InternalCall, MethodCodeType=MethodCodeType.Runtime)]
     public virtual extern void CopyTo([In] Array array, [In] int index);
     public virtual extern int Count

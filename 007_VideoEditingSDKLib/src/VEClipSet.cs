@@ -86,21 +86,21 @@ namespace VideoEditingSDKLib
         public virtual extern void Remove([MarshalAs(UnmanagedType.Struct), In] object value);
         [MethodImpl(MethodImplOptions.InternalCall)]
         public virtual extern void RemoveAt([In] int index);
-        [MethodImpl(MethodImplOptions.InternalCall)]
+        [MethodImpl(MethodImplOptions.InternalCall, MethodCodeType=MethodCodeType.Runtime)]
         public virtual extern void CopyTo([In] Array array, [In] int index);
         public virtual extern int Count
         {
-            [MethodImpl(MethodImplOptions.InternalCall)]
+            [MethodImpl(MethodImplOptions.InternalCall, MethodCodeType=MethodCodeType.Runtime)]
             get;
         }
         public virtual extern object SyncRoot
         {
-            [MethodImpl(MethodImplOptions.InternalCall)]
+            [MethodImpl(MethodImplOptions.InternalCall, MethodCodeType=MethodCodeType.Runtime)]
             get;
         }
         public virtual extern bool IsSynchronized
         {
-            [MethodImpl(MethodImplOptions.InternalCall)]
+            [MethodImpl(MethodImplOptions.InternalCall, MethodCodeType=MethodCodeType.Runtime)]
             get;
         }
     }

@@ -60,7 +60,7 @@ namespace VideoEditingSDKLib
         public virtual extern int CreateEditInstance([In] VE_FilterEditor_FilterType eFilterType);
         /// <summary>Gets the default value of a filter attribute in the VARIANT format.</summary>
         /// <param name="hInstance">An instance handle of a filter editor.</param>
-        /// <param name="eFilterAttrib">Filter attribute (except VE_FILTEREDITOR_ATTRIB_COUNT)</param>
+        /// <param name="eFilterAttrib">Filter attribute</param>
         /// <returns>Filter attribute.</returns>
         [MethodImpl(MethodImplOptions.InternalCall)]
         [DispId(5)]
@@ -68,7 +68,7 @@ namespace VideoEditingSDKLib
         public virtual extern object GetAttribDefaultValue([In, ComAliasName("VideoEditingSDKLib.INT_PTR")] int hInstance, [In] VE_FilterEditor_Attrib eFilterAttrib);
         /// <summary>Gets the maximum value of filter attribute in the VARIANT form.</summary>
         /// <param name="hInstance">An instance handle of a filter editor.</param>
-        /// <param name="eFilterAttrib">Filter attribute (except VE_FILTEREDITOR_ATTRIB_COUNT)</param>
+        /// <param name="eFilterAttrib">Filter attribute</param>
         /// <returns>Maximum value of filter attribute.</returns>
         [MethodImpl(MethodImplOptions.InternalCall)]
         [DispId(6)]
@@ -76,7 +76,7 @@ namespace VideoEditingSDKLib
         public virtual extern object GetAttribMaxValue([In, ComAliasName("VideoEditingSDKLib.INT_PTR")] int hInstance, [In] VE_FilterEditor_Attrib eFilterAttrib);
         /// <summary>Gets the minimum value of filter attribute in the VARIANT form.</summary>
         /// <param name="hInstance">A handle of a filter editing object.</param>
-        /// <param name="eFilterAttrib">Type of filter attribute (except VE_FILTEREDITOR_ATTRIB_COUNT)</param>
+        /// <param name="eFilterAttrib">Type of filter attribute</param>
         /// <returns>The minimum value of filter attribute.</returns>
         [MethodImpl(MethodImplOptions.InternalCall)]
         [DispId(7)]
@@ -99,14 +99,14 @@ namespace VideoEditingSDKLib
         public virtual extern object GetAttribValue([In, ComAliasName("VideoEditingSDKLib.INT_PTR")] int hInstance, [In] VE_FilterEditor_Attrib eFilterAttrib);
         /// <summary>Gets the default value of filter option of a specific filter option category.</summary>
         /// <param name="hInstance">An instance handle of a filter editor.</param>
-        /// <param name="eFltOptCate">A type of filter option category (invalid if this is VE_FILTEREDITOR_OPTIONCATE_FITTINGMODE)</param>
+        /// <param name="eFltOptCate">A type of filter option category</param>
         /// <returns>A default option in same category with its type as filter attribute.</returns>
         [MethodImpl(MethodImplOptions.InternalCall)]
         [DispId(10)]
         public virtual extern VE_FilterEditor_Option GetDefaultOption([In, ComAliasName("VideoEditingSDKLib.INT_PTR")] int hInstance, [In] VE_FilterEditor_OptionCategory eFltOptCate);
         /// <summary>Gets the filter options of a particular filter option category.</summary>
         /// <param name="hInstance">An instance handle of a filter editor.</param>
-        /// <param name="eFltOptCate">A type of filter option category (invalid if this is VE_FILTEREDITOR_OPTIONCATE_FITTINGMODE)</param>
+        /// <param name="eFltOptCate">A type of filter option category</param>
         /// <returns>A option in same category with its type as filter attribute.</returns>
         [MethodImpl(MethodImplOptions.InternalCall)]
         [DispId(11)]
@@ -162,7 +162,7 @@ namespace VideoEditingSDKLib
         public virtual extern void SetAttribValue([In, ComAliasName("VideoEditingSDKLib.INT_PTR")] int hInstance, [In] VE_FilterEditor_Attrib eFilterAttrib, [In, MarshalAs(UnmanagedType.Struct)] object varValue);
         /// <summary>Sets the transparent image filter options.</summary>
         /// <param name="hInstance">An instance handle of a filter editor.</param>
-        /// <param name="eFltOptCate">A type of filter option category (invalid if this is VE_FILTEREDITOR_OPTIONCATE_FITTINGMODE)</param>
+        /// <param name="eFltOptCate">A type of filter option category</param>
         /// <param name="eFltOpt">A type of filter option (option belonged to the same category as option set as eFltOptCate)</param>
         [MethodImpl(MethodImplOptions.InternalCall)]
         [DispId(20)]

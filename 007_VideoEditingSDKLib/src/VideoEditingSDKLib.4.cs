@@ -231,24 +231,24 @@ namespace VideoEditingSDKLib {
         
         [MethodImpl(MethodImplOptions.InternalCall)]
         public virtual extern void RemoveAt([In()] int index);
-        extern object System.Collections.IList.this[int index] { get; set; }
-        extern bool System.Collections.IList.IsReadOnly { get; }
-        extern bool System.Collections.IList.IsFixedSize { get; }
-        [MethodImpl(MethodImplOptions.InternalCall)]
+        extern object System.Collections.IList.this[int index] { [MethodImpl(MethodImplOptions.InternalCall, MethodCodeType=MethodCodeType.Runtime)] get; [MethodImpl(MethodImplOptions.InternalCall, MethodCodeType=MethodCodeType.Runtime)] set; }
+        extern bool System.Collections.IList.IsReadOnly { [MethodImpl(MethodImplOptions.InternalCall, MethodCodeType=MethodCodeType.Runtime)] get; }
+        extern bool System.Collections.IList.IsFixedSize { [MethodImpl(MethodImplOptions.InternalCall, MethodCodeType=MethodCodeType.Runtime)] get; }
+        [MethodImpl(MethodImplOptions.InternalCall, MethodCodeType=MethodCodeType.Runtime)]
         public virtual extern void CopyTo([In()] Array array, [In()] int index);
         public virtual extern int Count
         {
-            [MethodImpl(MethodImplOptions.InternalCall)]
+            [MethodImpl(MethodImplOptions.InternalCall, MethodCodeType=MethodCodeType.Runtime)]
             get;
         }
         public virtual extern object SyncRoot
         {
-            [MethodImpl(MethodImplOptions.InternalCall)]
+            [MethodImpl(MethodImplOptions.InternalCall, MethodCodeType=MethodCodeType.Runtime)]
             get;
         }
         public virtual extern bool IsSynchronized
         {
-            [MethodImpl(MethodImplOptions.InternalCall)]
+            [MethodImpl(MethodImplOptions.InternalCall, MethodCodeType=MethodCodeType.Runtime)]
             get;
         }
     }
@@ -326,6 +326,7 @@ namespace VideoEditingSDKLib {
         [MethodImpl(MethodImplOptions.InternalCall)]
         [DispId(20)]
         public virtual extern void ShowVideoTemplateDB([In()] [ComAliasName("VideoEditingSDKLib.INT_PTR")] int hParentWnd);
+        [method: MethodImpl(MethodImplOptions.InternalCall, MethodCodeType=MethodCodeType.Runtime)]
         public virtual extern event _IMakeMovieManagerEvents_MakeMovieNotifyEventHandler MakeMovieNotify;
     }
     
@@ -413,24 +414,24 @@ namespace VideoEditingSDKLib {
         
         [MethodImpl(MethodImplOptions.InternalCall)]
         public virtual extern void RemoveAt([In()] int index);
-        extern object System.Collections.IList.this[int index] { get; set; }
-        extern bool System.Collections.IList.IsReadOnly { get; }
-        extern bool System.Collections.IList.IsFixedSize { get; }
-        [MethodImpl(MethodImplOptions.InternalCall)]
+        extern object System.Collections.IList.this[int index] { [MethodImpl(MethodImplOptions.InternalCall, MethodCodeType=MethodCodeType.Runtime)] get; [MethodImpl(MethodImplOptions.InternalCall, MethodCodeType=MethodCodeType.Runtime)] set; }
+        extern bool System.Collections.IList.IsReadOnly { [MethodImpl(MethodImplOptions.InternalCall, MethodCodeType=MethodCodeType.Runtime)] get; }
+        extern bool System.Collections.IList.IsFixedSize { [MethodImpl(MethodImplOptions.InternalCall, MethodCodeType=MethodCodeType.Runtime)] get; }
+        [MethodImpl(MethodImplOptions.InternalCall, MethodCodeType=MethodCodeType.Runtime)]
         public virtual extern void CopyTo([In()] Array array, [In()] int index);
         public virtual extern int Count
         {
-            [MethodImpl(MethodImplOptions.InternalCall)]
+            [MethodImpl(MethodImplOptions.InternalCall, MethodCodeType=MethodCodeType.Runtime)]
             get;
         }
         public virtual extern object SyncRoot
         {
-            [MethodImpl(MethodImplOptions.InternalCall)]
+            [MethodImpl(MethodImplOptions.InternalCall, MethodCodeType=MethodCodeType.Runtime)]
             get;
         }
         public virtual extern bool IsSynchronized
         {
-            [MethodImpl(MethodImplOptions.InternalCall)]
+            [MethodImpl(MethodImplOptions.InternalCall, MethodCodeType=MethodCodeType.Runtime)]
             get;
         }
     }
@@ -483,24 +484,24 @@ namespace VideoEditingSDKLib {
         
         [MethodImpl(MethodImplOptions.InternalCall)]
         public virtual extern void RemoveAt([In()] int index);
-        extern object System.Collections.IList.this[int index] { get; set; }
-        extern bool System.Collections.IList.IsReadOnly { get; }
-        extern bool System.Collections.IList.IsFixedSize { get; }
-        [MethodImpl(MethodImplOptions.InternalCall)]
+        extern object System.Collections.IList.this[int index] { [MethodImpl(MethodImplOptions.InternalCall, MethodCodeType=MethodCodeType.Runtime)] get; [MethodImpl(MethodImplOptions.InternalCall, MethodCodeType=MethodCodeType.Runtime)] set; }
+        extern bool System.Collections.IList.IsReadOnly { [MethodImpl(MethodImplOptions.InternalCall, MethodCodeType=MethodCodeType.Runtime)] get; }
+        extern bool System.Collections.IList.IsFixedSize { [MethodImpl(MethodImplOptions.InternalCall, MethodCodeType=MethodCodeType.Runtime)] get; }
+        [MethodImpl(MethodImplOptions.InternalCall, MethodCodeType=MethodCodeType.Runtime)]
         public virtual extern void CopyTo([In()] Array array, [In()] int index);
         public virtual extern int Count
         {
-            [MethodImpl(MethodImplOptions.InternalCall)]
+            [MethodImpl(MethodImplOptions.InternalCall, MethodCodeType=MethodCodeType.Runtime)]
             get;
         }
         public virtual extern object SyncRoot
         {
-            [MethodImpl(MethodImplOptions.InternalCall)]
+            [MethodImpl(MethodImplOptions.InternalCall, MethodCodeType=MethodCodeType.Runtime)]
             get;
         }
         public virtual extern bool IsSynchronized
         {
-            [MethodImpl(MethodImplOptions.InternalCall)]
+            [MethodImpl(MethodImplOptions.InternalCall, MethodCodeType=MethodCodeType.Runtime)]
             get;
         }
     }

@@ -71,8 +71,11 @@ namespace VideoEditingSDKLib
 		public virtual extern void Shuttle([In] VE_PB_SPEED_RATIO eSpeed, [In] bool bStopFirst);
 		[DispId(31), MethodImpl(MethodImplOptions.InternalCall)]
 		public virtual extern void StopShuttle();
+		[method: MethodImpl(MethodImplOptions.InternalCall, MethodCodeType=MethodCodeType.Runtime)]
 		public virtual extern event _IPreviewEvents_PreviewPBNotifyEventHandler PreviewPBNotify;
+		[method: MethodImpl(MethodImplOptions.InternalCall, MethodCodeType=MethodCodeType.Runtime)]
 		public virtual extern event _IPreviewEvents_PreviewPBMENotifyEventHandler PreviewPBMENotify;
+		[method: MethodImpl(MethodImplOptions.InternalCall, MethodCodeType=MethodCodeType.Runtime)]
 		public virtual extern event _IPreviewEvents_PreviewPBD3DNotifyEventHandler PreviewPBD3DNotify;
 	}
 	[ComImport, ClassInterface(ClassInterfaceType.None), Guid("5B831649-90A7-418C-AE42-97F150741F41"), TypeLibType(TypeLibTypeFlags.FCanCreate)]
@@ -123,21 +126,21 @@ namespace VideoEditingSDKLib
 		public virtual extern void Remove([In, MarshalAs(UnmanagedType.Struct)] object value);
 		[MethodImpl(MethodImplOptions.InternalCall)]
 		public virtual extern void RemoveAt([In] int index);
-		[MethodImpl(MethodImplOptions.InternalCall)]
+		[MethodImpl(MethodImplOptions.InternalCall, MethodCodeType=MethodCodeType.Runtime)]
 		public virtual extern void CopyTo([In] Array array, [In] int index);
 		public virtual extern int Count
 		{
-			[MethodImpl(MethodImplOptions.InternalCall)]
+			[MethodImpl(MethodImplOptions.InternalCall, MethodCodeType=MethodCodeType.Runtime)]
 			get;
 		}
 		public virtual extern object SyncRoot
 		{
-			[MethodImpl(MethodImplOptions.InternalCall)]
+			[MethodImpl(MethodImplOptions.InternalCall, MethodCodeType=MethodCodeType.Runtime)]
 			get;
 		}
 		public virtual extern bool IsSynchronized
 		{
-			[MethodImpl(MethodImplOptions.InternalCall)]
+			[MethodImpl(MethodImplOptions.InternalCall, MethodCodeType=MethodCodeType.Runtime)]
 			get;
 		}
 	}

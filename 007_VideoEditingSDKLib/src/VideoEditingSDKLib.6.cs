@@ -147,6 +147,7 @@ namespace VideoEditingSDKLib
         public virtual extern ITrackBase GetTrack([In] int eTrackID);
         [MethodImpl(MethodImplOptions.InternalCall)]
         public virtual extern bool IsSingleDominantSource([In] bool bVideo);
+        [method: MethodImpl(MethodImplOptions.InternalCall, MethodCodeType=MethodCodeType.Runtime)]
         public virtual extern event _IVEProjectEvents_PreviewPBNotifyEventHandler PreviewPBNotify;
     }
 
@@ -203,21 +204,21 @@ namespace VideoEditingSDKLib
         public virtual extern void Remove([In, MarshalAs(UnmanagedType.Struct)] object value);
         [MethodImpl(MethodImplOptions.InternalCall)]
         public virtual extern void RemoveAt([In] int index);
-        [MethodImpl(MethodImplOptions.InternalCall)]
+        [MethodImpl(MethodImplOptions.InternalCall, MethodCodeType=MethodCodeType.Runtime)]
         public virtual extern void CopyTo([In] System.Array array, [In] int index);
         public virtual extern int Count
         {
-            [MethodImpl(MethodImplOptions.InternalCall)]
+            [MethodImpl(MethodImplOptions.InternalCall, MethodCodeType=MethodCodeType.Runtime)]
             get;
         }
         public virtual extern object SyncRoot
         {
-            [MethodImpl(MethodImplOptions.InternalCall)]
+            [MethodImpl(MethodImplOptions.InternalCall, MethodCodeType=MethodCodeType.Runtime)]
             get;
         }
         public virtual extern bool IsSynchronized
         {
-            [MethodImpl(MethodImplOptions.InternalCall)]
+            [MethodImpl(MethodImplOptions.InternalCall, MethodCodeType=MethodCodeType.Runtime)]
             get;
         }
     }

@@ -241,24 +241,24 @@ namespace VideoEditingSDKLib
 
 		[MethodImpl(MethodImplOptions.InternalCall)]
 		public virtual extern void RemoveAt([In] int index);
-		extern object System.Collections.IList.this[int index] { get; set; }
-		extern bool System.Collections.IList.IsReadOnly { get; }
-		extern bool System.Collections.IList.IsFixedSize { get; }
-		[MethodImpl(MethodImplOptions.InternalCall)]
+		extern object System.Collections.IList.this[int index] { [MethodImpl(MethodImplOptions.InternalCall, MethodCodeType=MethodCodeType.Runtime)] get; [MethodImpl(MethodImplOptions.InternalCall, MethodCodeType=MethodCodeType.Runtime)] set; }
+		extern bool System.Collections.IList.IsReadOnly { [MethodImpl(MethodImplOptions.InternalCall, MethodCodeType=MethodCodeType.Runtime)] get; }
+		extern bool System.Collections.IList.IsFixedSize { [MethodImpl(MethodImplOptions.InternalCall, MethodCodeType=MethodCodeType.Runtime)] get; }
+		[MethodImpl(MethodImplOptions.InternalCall, MethodCodeType=MethodCodeType.Runtime)]
 		public virtual extern void CopyTo([In] Array array, [In] int index);
 		public virtual extern int Count
 		{
-			[MethodImpl(MethodImplOptions.InternalCall)]
+			[MethodImpl(MethodImplOptions.InternalCall, MethodCodeType=MethodCodeType.Runtime)]
 			get;
 		}
 		public virtual extern object SyncRoot
 		{
-			[MethodImpl(MethodImplOptions.InternalCall)]
+			[MethodImpl(MethodImplOptions.InternalCall, MethodCodeType=MethodCodeType.Runtime)]
 			get;
 		}
 		public virtual extern bool IsSynchronized
 		{
-			[MethodImpl(MethodImplOptions.InternalCall)]
+			[MethodImpl(MethodImplOptions.InternalCall, MethodCodeType=MethodCodeType.Runtime)]
 			get;
 		}
 	}
@@ -298,6 +298,7 @@ namespace VideoEditingSDKLib
 		[DispId(5)]
 		[return: MarshalAs(UnmanagedType.Interface)]
 		public virtual extern IAutoEditCategoryEnumerator GetCategoriesByType([In] VE_AVESTYLE_FRAMERATE eFrameRate, [In] VE_AVESTYLE_TYPE eType);
+		[method: MethodImpl(MethodImplOptions.InternalCall, MethodCodeType=MethodCodeType.Runtime)]
 		public virtual extern event _IAutoEditManagerEvents_AutoEditNotifyEventHandler AutoEditNotify;
 	}
 }

@@ -244,10 +244,15 @@ namespace MediaLibraryLib
         /// The events of _IMedialibraryEvents; a handler attached here reaches
         /// _IMedialibraryEvents_EventProvider.
         /// </summary>
+        [method: MethodImpl(MethodImplOptions.InternalCall, MethodCodeType=MethodCodeType.Runtime)]
         public virtual extern event _IMedialibraryEvents_ContainerChangeEventHandler ContainerChange;
+        [method: MethodImpl(MethodImplOptions.InternalCall, MethodCodeType=MethodCodeType.Runtime)]
         public virtual extern event _IMedialibraryEvents_TagChangeEventHandler TagChange;
+        [method: MethodImpl(MethodImplOptions.InternalCall, MethodCodeType=MethodCodeType.Runtime)]
         public virtual extern event _IMedialibraryEvents_FaceTagChangeEventHandler FaceTagChange;
+        [method: MethodImpl(MethodImplOptions.InternalCall, MethodCodeType=MethodCodeType.Runtime)]
         public virtual extern event _IMedialibraryEvents_MediaChangeEventHandler MediaChange;
+        [method: MethodImpl(MethodImplOptions.InternalCall, MethodCodeType=MethodCodeType.Runtime)]
         public virtual extern event _IMedialibraryEvents_MediaCatalogEventHandler MediaCatalog;
     }
 
