@@ -66,4 +66,31 @@ public unsafe class MsclrTests
             Marshal.FreeHGlobal(hMem);
         }
     }
+
+    [Fact]
+    public void LoadOutputFileRegistersThePresentationAndRefusesAMissingOrBrokenFile()
+    {
+        string path = Path.Combine(Path.GetTempPath(), Guid.NewGuid() + ".xml");
+        IntPtr szPath = Marshal.StringToHGlobalAnsi(path);
+        try
+        {
+            uint id = 0;
+            Assert.False(Module1.LoadOutputFile((sbyte*)szPath, &id));
+
+            File.WriteAllText(path, "<layout");
+            Assert.False(Module1.LoadOutputFile((sbyte*)szPath, &id));
+
+            File.WriteAllText(path, Layout);
+            Assert.True(Module1.LoadOutputFile((sbyte*)szPath, &id));
+            AppDocument doc;
+            Assert.True(CDOMManager.GetDOMByID(id, out doc));
+            Assert.IsType<CPresentationDOM>(doc);
+            Assert.Equal("CALENDAR", doc.GetAttribute(doc.GetDOMTree().DocumentElement, "templateType"));
+        }
+        finally
+        {
+            Marshal.FreeHGlobal(szPath);
+            File.Delete(path);
+        }
+    }
 }

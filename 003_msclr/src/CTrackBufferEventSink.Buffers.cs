@@ -66,6 +66,40 @@ unsafe partial class CTrackBufferEventSink
         }
     }
 
+    /// <summary>
+    /// Answers the document's track-ID requests: for each entry of the event's buffer, the service
+    /// object registered for the document gives the track ID of the event's file as a resource of
+    /// the entry's kind. A document with no service object, or a refused request, leaves the
+    /// entry's ID as it is.
+    /// </summary>
+    public static void TrackIDEventHandler(Object sender, TrackBufEventArgs args)
+    {
+        CafServiceObject* pService = _GetServiceObject(args.AttachedDoc);
+        if (pService == null || args.buffer == null)
+        {
+            return;
+        }
+
+        const uint cchTrackGUID = 260u;
+        sbyte* szTrackGUID = stackalloc sbyte[(int)cchTrackGUID];
+        IntPtr szFileName = Marshal.StringToHGlobalAnsi(args.Filename);
+        try
+        {
+            foreach (IDtoTrackType entry in args.buffer)
+            {
+                szTrackGUID[0] = 0;
+                if (Module1.RequestTrackID(pService, (int)entry.Type, (sbyte*)szFileName.ToPointer(), szTrackGUID, cchTrackGUID))
+                {
+                    entry.trackID = new string(szTrackGUID);
+                }
+            }
+        }
+        finally
+        {
+            Marshal.FreeHGlobal(szFileName);
+        }
+    }
+
     private static CafServiceObject* _GetServiceObject(AppDocument doc)
     {
         System.IntPtr ptr = System.IntPtr.Zero;

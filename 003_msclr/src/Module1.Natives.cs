@@ -3,9 +3,10 @@ using System.Runtime.InteropServices;
 using System.Security;
 
 /// <summary>
-/// The native side of the module that its managed code calls: the editor control's own members,
-/// the std list and allocator code, the adapter's message map, the host's track-buffer service,
-/// and the Win32 call that forwards to the parent's original window procedure.
+/// The native side of the module that its managed code calls: the std list and allocator code,
+/// the adapter's message map, the host's track-buffer service, the Win32 call that forwards to
+/// the parent's original window procedure, and the two CreateEntry types (1 and 4) whose
+/// entries nothing in the files shows.
 /// </summary>
 internal partial class Module1
 {
@@ -25,51 +26,6 @@ internal partial class Module1
     [MethodImpl(MethodImplOptions.Unmanaged)]
     [SuppressUnmanagedCodeSecurity]
     public static extern unsafe int CallWindowProcA(int __param0, HWND__* __param1, uint __param2, uint __param3, int __param4);
-
-    [MethodImpl(MethodImplOptions.Unmanaged | MethodImplOptions.PreserveSig)]
-    [SuppressUnmanagedCodeSecurity]
-    [return: MarshalAs(UnmanagedType.U1)]
-    public static extern unsafe bool lo(CAppDocEditorCtrl* p, uint unAttachDOMID);
-
-    [MethodImpl(MethodImplOptions.Unmanaged | MethodImplOptions.PreserveSig)]
-    [SuppressUnmanagedCodeSecurity]
-    [return: MarshalAs(UnmanagedType.U1)]
-    public static extern unsafe bool lt(CAppDocEditorCtrl* p, sbyte* szNodeID, int nLayer, int nPage, CAppDocEditorCtrl.RenderType rt, tagRECT* rcNode, tagBITMAPINFOHEADER** ppNodeBuf, tagBITMAPINFOHEADER** ppNodeMask);
-
-    [MethodImpl(MethodImplOptions.Unmanaged | MethodImplOptions.PreserveSig)]
-    [SuppressUnmanagedCodeSecurity]
-    [return: MarshalAs(UnmanagedType.U1)]
-    public static extern unsafe bool lu(CAppDocEditorCtrl* p, int nWidth, int nHeight, tagBITMAPINFOHEADER** ppThumbnail);
-
-    [MethodImpl(MethodImplOptions.Unmanaged | MethodImplOptions.PreserveSig)]
-    [SuppressUnmanagedCodeSecurity]
-    [return: MarshalAs(UnmanagedType.U1)]
-    public static extern unsafe bool lv(CAppDocEditorCtrl* p, sbyte* szNodeID, int* nLayer, int* nPage);
-
-    [MethodImpl(MethodImplOptions.Unmanaged | MethodImplOptions.PreserveSig)]
-    [SuppressUnmanagedCodeSecurity]
-    [return: MarshalAs(UnmanagedType.U1)]
-    public static extern unsafe bool lw(CAppDocEditorCtrl* p, sbyte* szNodeID, int* nLayer, int* nPage);
-
-    [MethodImpl(MethodImplOptions.Unmanaged | MethodImplOptions.PreserveSig)]
-    [SuppressUnmanagedCodeSecurity]
-    [return: MarshalAs(UnmanagedType.U1)]
-    public static extern unsafe bool lx(CAppDocEditorCtrl* p, sbyte* szID, std.ad* lstNav, int* nCnt);
-
-    [MethodImpl(MethodImplOptions.Unmanaged | MethodImplOptions.PreserveSig)]
-    [SuppressUnmanagedCodeSecurity]
-    [return: MarshalAs(UnmanagedType.U1)]
-    public static extern unsafe bool ma(CAppDocEditorCtrl* p, sbyte* lpszTrackGUID, int nInitX, int nInitY, int nStartFrame, int nSrcWidth, int nSrcHeight);
-
-    [MethodImpl(MethodImplOptions.Unmanaged | MethodImplOptions.PreserveSig)]
-    [SuppressUnmanagedCodeSecurity]
-    [return: MarshalAs(UnmanagedType.U1)]
-    public static extern unsafe bool mb(CAppDocEditorCtrl* p, char* lpwszTextContent, tagPOINT ptInit, uint clrDefault, char* lpwszFontName, int nDefFontSize, int nDefFontStyle);
-
-    [MethodImpl(MethodImplOptions.Unmanaged | MethodImplOptions.PreserveSig)]
-    [SuppressUnmanagedCodeSecurity]
-    [return: MarshalAs(UnmanagedType.U1)]
-    public static extern unsafe bool mc(CAppDocEditorCtrl* p, CAppDocEditorCtrl.BackgroundMediaType enBGMediaType, sbyte* lpszTrackGUID, int nStartFrame, int nWorkingWidth, int nWorkingHeight);
 
     [MethodImpl(MethodImplOptions.Unmanaged | MethodImplOptions.PreserveSig)]
     [SuppressUnmanagedCodeSecurity]
@@ -97,11 +53,6 @@ internal partial class Module1
     [return: MarshalAs(UnmanagedType.U1)]
     public static extern unsafe bool tq(CXMLDoucumentGlue* p, Entry_Type enEntryType, Entry_Properties* pEntryProps);
 
-    [MethodImpl(MethodImplOptions.Unmanaged | MethodImplOptions.PreserveSig)]
-    [SuppressUnmanagedCodeSecurity]
-    [return: MarshalAs(UnmanagedType.U1)]
-    public static extern unsafe bool vy(CXMLOutputFileGlue* p, sbyte* szFilename);
-
     /// <summary>
     /// The host's track-buffer service: allocates the buffer of a track for the given area and
     /// start position and hands it back through ppBuffer.
@@ -118,4 +69,13 @@ internal partial class Module1
     [SuppressUnmanagedCodeSecurity]
     [return: MarshalAs(UnmanagedType.U1)]
     public static extern unsafe bool FreeTrackBuffer(CafServiceObject* pService, sbyte* lpszTrackGUID, void* pBuffer);
+
+    /// <summary>
+    /// The host's track-buffer service: the track ID of the file as a resource of the given kind
+    /// (TypeOftrackID), written as an ANSI string into the cchTrackGUID characters at lpszTrackGUID.
+    /// </summary>
+    [MethodImpl(MethodImplOptions.Unmanaged | MethodImplOptions.PreserveSig)]
+    [SuppressUnmanagedCodeSecurity]
+    [return: MarshalAs(UnmanagedType.U1)]
+    public static extern unsafe bool RequestTrackID(CafServiceObject* pService, int enType, sbyte* lpszFileName, sbyte* lpszTrackGUID, uint cchTrackGUID);
 }

@@ -2544,7 +2544,7 @@ internal partial class Module1
             }
             else
             {
-                result = false;
+                result = true;
             }
         }
 
