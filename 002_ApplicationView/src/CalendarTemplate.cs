@@ -2117,6 +2117,12 @@ namespace ApplicationView
         {
             XmlAttribute attr = null;
 
+            // A layer container may be absent from the document.
+            if (node == null)
+            {
+                return;
+            }
+
             // text element
             if (node.Name == TagDefine.TagNode.text.ToString())
             {
