@@ -111,7 +111,7 @@ namespace ApplicationView
 
             BitmapImage image = new BitmapImage();
             image.BeginInit();
-            image.UriSource = new Uri(imageSrc, UriKind.Absolute);
+            image.UriSource = new Uri(Path.GetFullPath(imageSrc), UriKind.Absolute);
             image.EndInit();
 
             m_ImageSource = image;
