@@ -100,6 +100,7 @@ namespace ApplicationView
 
             BitmapSource bmpSource = BitmapSource.Create(bi3.PixelWidth, bi3.PixelHeight
                                                 , bi3.DpiX, bi3.DpiY, bi3.Format, null, pbuffer, n, srcRowByteCount);
+            Marshal.FreeHGlobal(pbuffer);
             return bmpSource;
         }
         public static DecorationElement CreateMemDecoration(Rect rc, string file)
