@@ -448,7 +448,7 @@ namespace ApplicationView
             if (Children.Contains(ele))
             {
                 Children.Remove(ele);
-                m_SceneTemplate.Remove(ele);
+                if (m_SceneTemplate != null) m_SceneTemplate.Remove(ele);
                 return true;
             }
             else
@@ -493,7 +493,7 @@ namespace ApplicationView
                 return false;
             }
             obj._GridInfo = _GridInfo.Clone();
-            obj.m_SceneTemplate = m_SceneTemplate.Clone();
+            obj.m_SceneTemplate = m_SceneTemplate != null ? m_SceneTemplate.Clone() : null;
             return true;
         }
 
