@@ -168,8 +168,12 @@ namespace ApplicationView
 
         public void SetHighlightVisual(DecorationDrawObject drawbase)
         {
+            if (m_DrawHighlight != null && m_DrawHighlight != drawbase)
+            {
+                RemoveDrawVisual(m_DrawHighlight);
+            }
             m_DrawHighlight = drawbase;
-            ShowHighlight(m_bShowHighlight);
+            SortDrawZOrder();
         }
         protected override void OnSizeChanged(object sender, SizeChangedEventArgs e)
         {
@@ -264,15 +268,23 @@ namespace ApplicationView
             // replace them with clones of this element's objects.
             if (m_DrawHighlight != null)
             {
-                st.m_DrawHighlight = m_DrawHighlight.Clone() as DecorationDrawObject;
+                st.SetHighlightVisual(m_DrawHighlight.Clone() as DecorationDrawObject);
             }
             if (m_DrawFrame != null)
             {
-                st.m_DrawFrame = m_DrawFrame.Clone() as DecorationDrawObject;
+                if (st.m_DrawFrame != null)
+                {
+                    st.RemoveDrawVisual(st.m_DrawFrame);
+                }
+                st.SetFrameVisual(m_DrawFrame.Clone() as DecorationDrawObject);
             }
             if (m_DrawBody != null)
             {
-                st.m_DrawBody = m_DrawBody.Clone() as DecorationDrawObject;
+                if (st.m_DrawBody != null)
+                {
+                    st.RemoveDrawVisual(st.m_DrawBody);
+                }
+                st.SetBodyVisual(m_DrawBody.Clone() as DecorationDrawObject);
             }
             return true;
         }
