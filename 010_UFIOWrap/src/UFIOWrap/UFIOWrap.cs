@@ -28,9 +28,15 @@ namespace UFIOWrap
 			// always receives an absolute path.
 			longPath = Path.GetFullPath(longPath);
 			shortPath = new StringBuilder(260);
-			// The return value is ignored, so a failed lookup yields an empty string. A short name
-			// longer than 259 characters is not written into the buffer.
-			NativeMethods.GetShortPathNameA(longPath, shortPath, (uint)shortPath.Capacity);
+			// A failed lookup raises an IOException. A short name that does not fit the buffer
+			// is fetched again with a buffer of the reported size.
+			uint len = NativeMethods.GetShortPathNameA(longPath, shortPath, (uint)shortPath.Capacity);
+			if (len >= shortPath.Capacity) {
+				shortPath = new StringBuilder((int)len + 1);
+				len = NativeMethods.GetShortPathNameA(longPath, shortPath, (uint)shortPath.Capacity);
+			}
+			if (len == 0 || len >= shortPath.Capacity)
+				throw new IOException("Unable to get the short path for " + longPath);
 			return shortPath.ToString();
 		}
 
