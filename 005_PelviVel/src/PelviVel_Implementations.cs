@@ -327,6 +327,26 @@ namespace PelviVel
 		/// </summary>
 		public void Dispose()
 		{
+			// Every sink still advised is unadvised and the connection point released, as the last
+			// remove does.
+			System.Threading.Monitor.Enter(this);
+			try
+			{
+				if (m_ConnectionPoint != null)
+				{
+					foreach (_IBurnMgrEvents_SinkHelper EventSinkHelper in m_aEventSinkHelpers)
+					{
+						m_ConnectionPoint.Unadvise(EventSinkHelper.m_dwCookie);
+					}
+					Marshal.ReleaseComObject(m_ConnectionPoint);
+					m_ConnectionPoint = null;
+					m_aEventSinkHelpers = null;
+				}
+			}
+			finally
+			{
+				System.Threading.Monitor.Exit(this);
+			}
 			System.GC.SuppressFinalize(this);
 		}
 	}
@@ -741,6 +761,26 @@ namespace PelviVel
 		/// </summary>
 		public void Dispose()
 		{
+			// Every sink still advised is unadvised and the connection point released, as the last
+			// remove does.
+			System.Threading.Monitor.Enter(this);
+			try
+			{
+				if (m_ConnectionPoint != null)
+				{
+					foreach (_IBurnDeviceUtilEvents_SinkHelper EventSinkHelper in m_aEventSinkHelpers)
+					{
+						m_ConnectionPoint.Unadvise(EventSinkHelper.m_dwCookie);
+					}
+					Marshal.ReleaseComObject(m_ConnectionPoint);
+					m_ConnectionPoint = null;
+					m_aEventSinkHelpers = null;
+				}
+			}
+			finally
+			{
+				System.Threading.Monitor.Exit(this);
+			}
 			System.GC.SuppressFinalize(this);
 		}
 	}
@@ -854,6 +894,26 @@ namespace PelviVel
 		/// </summary>
 		public void Dispose()
 		{
+			// Every sink still advised is unadvised and the connection point released, as the last
+			// remove does.
+			System.Threading.Monitor.Enter(this);
+			try
+			{
+				if (m_ConnectionPoint != null)
+				{
+					foreach (_IExecuteModelEvents_SinkHelper EventSinkHelper in m_aEventSinkHelpers)
+					{
+						m_ConnectionPoint.Unadvise(EventSinkHelper.m_dwCookie);
+					}
+					Marshal.ReleaseComObject(m_ConnectionPoint);
+					m_ConnectionPoint = null;
+					m_aEventSinkHelpers = null;
+				}
+			}
+			finally
+			{
+				System.Threading.Monitor.Exit(this);
+			}
 			System.GC.SuppressFinalize(this);
 		}
 	}

@@ -94,6 +94,21 @@ namespace PASMUTILITYLib
 
 
 		public void Dispose() {
+			// Every sink still advised is unadvised and the connection point released, as the last
+			// remove does.
+			lock(this) 
+			{
+				if (m_ConnectionPoint != null)
+				{
+					foreach (_XIMessageManagerEvents_SinkHelper eventSinkHelper in m_aEventSinkHelpers)
+					{
+						m_ConnectionPoint.Unadvise(eventSinkHelper.m_dwCookie);
+					}
+					System.Runtime.InteropServices.Marshal.ReleaseComObject(m_ConnectionPoint);
+					m_ConnectionPoint = null;
+					m_aEventSinkHelpers = null;
+				}
+			}
 			System.GC.SuppressFinalize(this);
 		}
 	}
@@ -180,6 +195,21 @@ namespace PASMUTILITYLib
 
 
 		public void Dispose() {
+			// Every sink still advised is unadvised and the connection point released, as the last
+			// remove does.
+			lock(this) 
+			{
+				if (m_ConnectionPoint != null)
+				{
+					foreach (_XILicenseEvents_SinkHelper eventSinkHelper in m_aEventSinkHelpers)
+					{
+						m_ConnectionPoint.Unadvise(eventSinkHelper.m_dwCookie);
+					}
+					System.Runtime.InteropServices.Marshal.ReleaseComObject(m_ConnectionPoint);
+					m_ConnectionPoint = null;
+					m_aEventSinkHelpers = null;
+				}
+			}
 			System.GC.SuppressFinalize(this);
 		}
 	}

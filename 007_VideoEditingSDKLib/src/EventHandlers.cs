@@ -134,10 +134,29 @@ namespace VideoEditingSDKLib
       #region IDisposable Members
 
       /// <summary>
-      /// The provider declares no finalizer, so this only suppresses finalization.
+      /// Every sink still advised is unadvised and the connection point released, as the last
+      /// remove does.
       /// </summary>
       public void Dispose()
       {
+         Monitor.Enter(this);
+         try
+         {
+            if (m_ConnectionPoint != null)
+            {
+               foreach (_IVEProjectEvents_SinkHelper sinkHelper in m_aEventSinkHelpers)
+               {
+                  m_ConnectionPoint.Unadvise(sinkHelper.m_dwCookie);
+               }
+               Marshal.ReleaseComObject(m_ConnectionPoint);
+               m_ConnectionPoint = null;
+               m_aEventSinkHelpers = null;
+            }
+         }
+         finally
+         {
+            Monitor.Exit(this);
+         }
          GC.SuppressFinalize(this);
       }
 
@@ -272,6 +291,26 @@ namespace VideoEditingSDKLib
 
       public void Dispose()
       {
+         // Every sink still advised is unadvised and the connection point released, as the last
+         // remove does.
+         Monitor.Enter(this);
+         try
+         {
+            if (m_ConnectionPoint != null)
+            {
+               foreach (_IAutoEditManagerEvents_SinkHelper sinkHelper in m_aEventSinkHelpers)
+               {
+                  m_ConnectionPoint.Unadvise(sinkHelper.m_dwCookie);
+               }
+               Marshal.ReleaseComObject(m_ConnectionPoint);
+               m_ConnectionPoint = null;
+               m_aEventSinkHelpers = null;
+            }
+         }
+         finally
+         {
+            Monitor.Exit(this);
+         }
          GC.SuppressFinalize(this);
       }
 
@@ -432,6 +471,26 @@ namespace VideoEditingSDKLib
 
       public void Dispose()
       {
+         // Every sink still advised is unadvised and the connection point released, as the last
+         // remove does.
+         Monitor.Enter(this);
+         try
+         {
+            if (m_ConnectionPoint != null)
+            {
+               foreach (_IExecuteModelEvents_SinkHelper sinkHelper in m_aEventSinkHelpers)
+               {
+                  m_ConnectionPoint.Unadvise(sinkHelper.m_dwCookie);
+               }
+               Marshal.ReleaseComObject(m_ConnectionPoint);
+               m_ConnectionPoint = null;
+               m_aEventSinkHelpers = null;
+            }
+         }
+         finally
+         {
+            Monitor.Exit(this);
+         }
          GC.SuppressFinalize(this);
       }
 

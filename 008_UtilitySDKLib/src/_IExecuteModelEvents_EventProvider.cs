@@ -89,7 +89,21 @@ namespace UtilitySDKLib
 
 		public void Dispose()
 		{
-			typeof(object).GetMethod("Finalize", BindingFlags.Instance | BindingFlags.NonPublic).Invoke(this, null);
+			// Every sink still advised is unadvised and the connection point released, as the last
+			// remove does.
+			lock ( this )
+			{
+				if (this.m_ConnectionPoint != null)
+				{
+					foreach (_IExecuteModelEvents_SinkHelper _SinkHelper in this.m_aEventSinkHelpers)
+					{
+						this.m_ConnectionPoint.Unadvise( _SinkHelper.m_dwCookie );
+					}
+					Marshal.ReleaseComObject(this.m_ConnectionPoint);
+					this.m_ConnectionPoint = null;
+					this.m_aEventSinkHelpers = null;
+				}
+			}
 			GC.SuppressFinalize(this);
 		}
 	}

@@ -322,6 +322,22 @@ namespace MediaLibraryLib
         
         public void Dispose()
         {
+            System.Threading.Monitor.Enter(this);
+            try {
+                if ((this.m_ConnectionPoint != null)) {
+                    Int32 cnt = this.m_aEventSinkHelpers.Count;
+                    for (Int32 i = 0; (i < cnt); i = (i + 1)) {
+                        _IMedialibraryEvents_SinkHelper sink = ((_IMedialibraryEvents_SinkHelper)(this.m_aEventSinkHelpers[i]));
+                        this.m_ConnectionPoint.Unadvise(sink.m_dwCookie);
+                    }
+                    Marshal.ReleaseComObject(this.m_ConnectionPoint);
+                    this.m_ConnectionPoint = null;
+                    this.m_aEventSinkHelpers = null;
+                }
+            }
+            finally {
+                System.Threading.Monitor.Exit(this);
+            }
             System.GC.SuppressFinalize(this);
         }
     }
