@@ -192,9 +192,7 @@ namespace ApplicationView
 
             BitmapImage bmp = new BitmapImage();
             bmp.BeginInit();
-            // UriKind.Absolute makes the Uri constructor throw for a relative path, so callers
-            // must pass a full path.
-            bmp.UriSource = new Uri(filename, UriKind.Absolute);
+            bmp.UriSource = new Uri(System.IO.Path.GetFullPath(filename), UriKind.Absolute);
             bmp.EndInit();
 
             ImageBrush brush = new ImageBrush(bmp);

@@ -191,7 +191,7 @@ namespace ApplicationView
 
             m_ImageSource = new BitmapImage();
             m_ImageSource.BeginInit();
-            m_ImageSource.UriSource = new Uri(imageSrc, UriKind.Absolute);
+            m_ImageSource.UriSource = new Uri(Path.GetFullPath(imageSrc), UriKind.Absolute);
             m_ImageSource.EndInit();
 
             return true;
