@@ -1846,17 +1846,17 @@ internal partial class Module1
         if (enEntryType == (Entry_Type)2)
         {
             parsingDOM = GetParser((msclr.bw*)((byte*)p + 4)).ParsingDOM;
-            elemNode = parsingDOM.AddNavElem((BDJApplicationDOMCore.NavElemTagName)10, new string(*(char**)((byte*)pEntryProps + 16)));
+            elemNode = parsingDOM.AddNavElem(BDJApplicationDOMCore.NavElemTagName.chapterInfo, new string(*(char**)((byte*)pEntryProps + 16)));
             if (elemNode != null)
             {
                 result = true;
-                pAttr = ((ApplicationDoc.AppDocument)parsingDOM).CreateXmlAttribute(((ApplicationDoc.TagDefine.TagAttribute)40).ToString(), Convert.ToString((ulong)*(long*)((byte*)pEntryProps + 24)));
+                pAttr = ((ApplicationDoc.AppDocument)parsingDOM).CreateXmlAttribute(ApplicationDoc.TagDefine.TagAttribute.startFrame.ToString(), Convert.ToString((ulong)*(long*)((byte*)pEntryProps + 24)));
                 if (pAttr != null)
                 {
                     elemNode.Attributes.Append(pAttr);
                 }
 
-                pAttr = ((ApplicationDoc.AppDocument)parsingDOM).CreateXmlAttribute(((ApplicationDoc.TagDefine.TagAttribute)2).ToString(), new string(*(char**)((byte*)pEntryProps + 32)));
+                pAttr = ((ApplicationDoc.AppDocument)parsingDOM).CreateXmlAttribute(ApplicationDoc.TagDefine.TagAttribute.resourcePath.ToString(), new string(*(char**)((byte*)pEntryProps + 32)));
                 if (pAttr != null)
                 {
                     elemNode.Attributes.Append(pAttr);
@@ -1876,7 +1876,7 @@ internal partial class Module1
         if (enEntryType == (Entry_Type)3)
         {
             parsingDOM = GetParser((msclr.bw*)((byte*)p + 4)).ParsingDOM;
-            elemNode = parsingDOM.AddNavElem((BDJApplicationDOMCore.NavElemTagName)7, new string(*(char**)((byte*)pEntryProps + 16)));
+            elemNode = parsingDOM.AddNavElem(BDJApplicationDOMCore.NavElemTagName.titleInfo, new string(*(char**)((byte*)pEntryProps + 16)));
             if (elemNode != null)
             {
                 result = true;
@@ -1884,7 +1884,7 @@ internal partial class Module1
                 // not null.
                 if (*(char**)((byte*)pEntryProps + 32) != null)
                 {
-                    parsingDOM.SetNavElemAttribute(elemNode, ((ApplicationDoc.TagDefine.TagAttribute)2).ToString(), new string(*(char**)((byte*)pEntryProps + 32)));
+                    parsingDOM.SetNavElemAttribute(elemNode, ApplicationDoc.TagDefine.TagAttribute.resourcePath.ToString(), new string(*(char**)((byte*)pEntryProps + 32)));
                 }
             }
         }
