@@ -30,7 +30,7 @@ namespace MediaLibraryLib
             System.Runtime.InteropServices.ComTypes.IConnectionPoint pCP = null;
             // Interface ID of _IMedialibraryEvents. FindConnectionPoint fails if the library
             // exposes no connection point for it.
-            Guid IID_Dispatch = new Guid(new byte[] {
+            Guid IID__IMedialibraryEvents = new Guid(new byte[] {
                     249,
                     155,
                     32,
@@ -47,8 +47,8 @@ namespace MediaLibraryLib
                     211,
                     44,
                     54});
-            this.m_ConnectionPointContainer.FindConnectionPoint(ref IID_Dispatch, out pCP);
-            this.m_ConnectionPoint = ((System.Runtime.InteropServices.ComTypes.IConnectionPoint)(pCP));
+            this.m_ConnectionPointContainer.FindConnectionPoint(ref IID__IMedialibraryEvents, out pCP);
+            this.m_ConnectionPoint = pCP;
             // A fresh list is needed here because removing the last handler sets the list to null
             // along with the connection point.
             this.m_aEventSinkHelpers = new ArrayList();

@@ -18,7 +18,7 @@ namespace PASMUTILITYLib
 			// container.
 			System.Guid riid = new System.Guid(new byte[] {169, 9, 134, 47, 61, 160, 183, 71, 138, 23, 99, 92, 114, 29, 103, 11});
 			m_ConnectionPointContainer.FindConnectionPoint(ref riid, out tempIConnectionPoint);
-			m_ConnectionPoint = (System.Runtime.InteropServices.ComTypes.IConnectionPoint) tempIConnectionPoint;
+			m_ConnectionPoint = tempIConnectionPoint;
 
 			m_aEventSinkHelpers = new System.Collections.ArrayList();
 		}

@@ -24,7 +24,7 @@ namespace PelviVel {
         public void OnFunction(MBURN_FUNCTIONS a)
         {
             if (m_OnFunctionDelegate != null)
-                m_OnFunctionDelegate((MBURN_FUNCTIONS)a);
+                m_OnFunctionDelegate(a);
         }
 
         /// <summary>
@@ -41,13 +41,13 @@ namespace PelviVel {
         public void OnProgressSetTotalStep(int a)
         {
             if (m_OnProgressSetTotalStepDelegate != null)
-                m_OnProgressSetTotalStepDelegate((int)a);
+                m_OnProgressSetTotalStepDelegate(a);
         }
 
         public void OnRemainTime(int a)
         {
             if (m_OnRemainTimeDelegate != null)
-                m_OnRemainTimeDelegate((int)a);
+                m_OnRemainTimeDelegate(a);
         }
 
         //
@@ -86,7 +86,7 @@ namespace PelviVel {
         public void OnDeviceChangeNotify(MBURN_DEV_MSG_ID a, int b, int c)
         {
             if (m_OnDeviceChangeNotifyDelegate != null)
-                m_OnDeviceChangeNotifyDelegate((MBURN_DEV_MSG_ID)a, (int)b, (int)c);
+                m_OnDeviceChangeNotifyDelegate(a, b, c);
         }
 
         /// <summary>
@@ -97,7 +97,7 @@ namespace PelviVel {
         {
             c = 0;
             if (m_OnFeedbackMsgDelegate != null)
-                m_OnFeedbackMsgDelegate((MBURN_MESSAGES)a, b, out c);
+                m_OnFeedbackMsgDelegate(a, b, out c);
         }
 
         /// <summary>
@@ -120,13 +120,13 @@ namespace PelviVel {
         public void OnProgressSetTotalStep(int a)
         {
             if (m_OnProgressSetTotalStepDelegate != null)
-                m_OnProgressSetTotalStepDelegate((int)a);
+                m_OnProgressSetTotalStepDelegate(a);
         }
 
         public void OnRemainTime(int a)
         {
             if (m_OnRemainTimeDelegate != null)
-                m_OnRemainTimeDelegate((int)a);
+                m_OnRemainTimeDelegate(a);
         }
 
         //
@@ -159,7 +159,7 @@ namespace PelviVel {
         public void OnException(PHDSDKFuncID a, int b)
         {
             if (m_OnExceptionDelegate != null)
-                m_OnExceptionDelegate(a, (int)b);
+                m_OnExceptionDelegate(a, b);
         }
 
         //

@@ -37,7 +37,7 @@ namespace PelviVel
 			// If this throws, neither field is assigned. m_ConnectionPoint stays null and the next
 			// add retries the lookup.
 			m_ConnectionPointContainer.FindConnectionPoint(ref sourceIID, out tempConnectionPoint);
-			m_ConnectionPoint = (System.Runtime.InteropServices.ComTypes.IConnectionPoint) tempConnectionPoint;
+			m_ConnectionPoint = tempConnectionPoint;
 			// A new list is made each time Init runs, because the last remove dropped the previous
 			// one.
 			m_aEventSinkHelpers = new System.Collections.ArrayList();
@@ -379,7 +379,7 @@ namespace PelviVel
 			System.Runtime.InteropServices.ComTypes.IConnectionPoint tempConnectionPoint = null;
 
 			m_ConnectionPointContainer.FindConnectionPoint(ref sourceIID, out tempConnectionPoint);
-			m_ConnectionPoint = (System.Runtime.InteropServices.ComTypes.IConnectionPoint) tempConnectionPoint;
+			m_ConnectionPoint = tempConnectionPoint;
 			m_aEventSinkHelpers = new System.Collections.ArrayList();
 		}
 
@@ -813,7 +813,7 @@ namespace PelviVel
 			System.Runtime.InteropServices.ComTypes.IConnectionPoint tempConnectionPoint = null;
 
 			m_ConnectionPointContainer.FindConnectionPoint(ref sourceIID, out tempConnectionPoint);
-			m_ConnectionPoint = (System.Runtime.InteropServices.ComTypes.IConnectionPoint) tempConnectionPoint;
+			m_ConnectionPoint = tempConnectionPoint;
 			m_aEventSinkHelpers = new System.Collections.ArrayList();
 		}
 

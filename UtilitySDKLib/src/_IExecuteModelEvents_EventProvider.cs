@@ -1,5 +1,4 @@
 using System;
-using System.Reflection;
 using System.Runtime.InteropServices;
 
 namespace UtilitySDKLib
@@ -23,7 +22,7 @@ namespace UtilitySDKLib
 			// Asks the container for the connection point of the event interface with this IID.
 			this.m_ConnectionPointContainer.FindConnectionPoint( ref IID__IExecuteModelEvents, out pConnectionPoint );
 
-			this.m_ConnectionPoint = (System.Runtime.InteropServices.ComTypes.IConnectionPoint)pConnectionPoint;
+			this.m_ConnectionPoint = pConnectionPoint;
 			this.m_aEventSinkHelpers = new System.Collections.ArrayList();
 		}
 
@@ -35,12 +34,12 @@ namespace UtilitySDKLib
 					this.Init();
 
 				_IExecuteModelEvents_SinkHelper aEventSinkHelper = new _IExecuteModelEvents_SinkHelper();
-				int aCookie = (int)0;
+				int aCookie = 0;
 				// A new sink is advised for every add, even for a handler that is already
 				// subscribed.
 				m_ConnectionPoint.Advise( aEventSinkHelper, out aCookie );
 
-				aEventSinkHelper.m_dwCookie = (int)aCookie;
+				aEventSinkHelper.m_dwCookie = aCookie;
 				aEventSinkHelper.m_OnExceptionDelegate = theHandler;
 				this.m_aEventSinkHelpers.Add( aEventSinkHelper );
 			}

@@ -23,7 +23,7 @@ namespace UtilitySDKLib
 			// This is the same lazy lookup as the other providers, keyed by this interface's IID.
 			this.m_ConnectionPointContainer.FindConnectionPoint( ref IID__IPHDSDKErrorHandlingEvents, out pConnectionPoint );
 
-			this.m_ConnectionPoint = (System.Runtime.InteropServices.ComTypes.IConnectionPoint)pConnectionPoint;
+			this.m_ConnectionPoint = pConnectionPoint;
 			this.m_aEventSinkHelpers = new System.Collections.ArrayList();
 		}
 

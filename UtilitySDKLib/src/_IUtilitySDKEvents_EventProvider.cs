@@ -1,5 +1,4 @@
 using System;
-using System.Reflection;
 using System.Runtime.InteropServices;
 
 namespace UtilitySDKLib
@@ -24,7 +23,7 @@ namespace UtilitySDKLib
 			// lock, and only when no connection point is held.
 			this.m_ConnectionPointContainer.FindConnectionPoint( ref IID__IUtilitySDKEvents, out pConnectionPoint );
 
-			this.m_ConnectionPoint = (System.Runtime.InteropServices.ComTypes.IConnectionPoint)pConnectionPoint;
+			this.m_ConnectionPoint = pConnectionPoint;
 			this.m_aEventSinkHelpers = new System.Collections.ArrayList();
 		}
 
@@ -36,13 +35,13 @@ namespace UtilitySDKLib
 					this.Init();
 
 				_IUtilitySDKEvents_SinkHelper aEventSinkHelper = new _IUtilitySDKEvents_SinkHelper();
-				int aCookie = (int)0;
+				int aCookie = 0;
 				// Each handler gets its own sink and cookie, so adding one handler twice makes two
 				// separate subscriptions.
 				m_ConnectionPoint.Advise( aEventSinkHelper, out aCookie );
 
 				// Unadvise needs this cookie, so it is kept on the sink.
-				aEventSinkHelper.m_dwCookie = (int)aCookie;
+				aEventSinkHelper.m_dwCookie = aCookie;
 				aEventSinkHelper.m_OnRetrieveTimeCodeProgressDelegate = theHandler;
 				this.m_aEventSinkHelpers.Add( aEventSinkHelper );
 			}
