@@ -9,7 +9,6 @@ using System.Windows.Data;
 using System.Xml;
 using System.Runtime.InteropServices;
 using ApplicationDoc;
-using XNode = System.Xml.XmlNode;
 
 namespace ApplicationView
 {
@@ -97,7 +96,7 @@ namespace ApplicationView
         /// <returns>Adapter Pointer</returns>
         public IAdapter GetAdapterInterface()
         {
-            return (IAdapter)m_Adapter;
+            return m_Adapter;
         }
 
         /// <summary>
@@ -107,7 +106,7 @@ namespace ApplicationView
         /// <returns>Layer instance Pointer</returns>
         public UILayer CreateTemplateView(int nLayerIndex)
         {
-            XNode Container = null;
+            XmlNode Container = null;
 
             // Index 0 to 4 maps to the year, month, day, content and chapter layers, in that
             // order. Any other index returns null. A layer whose container node is missing also
@@ -153,12 +152,12 @@ namespace ApplicationView
         /// <returns>Layer Pointer</returns>
         public UILayer CreateEditView(int LayerIndex, int PageIndex)
         {
-            XNode node;
+            XmlNode node;
             UILayer layer;
 
             // The adapter builds a page node for the given layer and page, and it is then built
             // like any other layer container.
-            node = (XNode)m_Adapter.CreateEditApplicationPageNode(LayerIndex, PageIndex);
+            node = m_Adapter.CreateEditApplicationPageNode(LayerIndex, PageIndex);
 
             layer = CreateLayer(node);
 
@@ -172,7 +171,7 @@ namespace ApplicationView
         /// <returns>Success or not</returns>
         private bool SetEditorBackground(string filename)
         {
-            XNode backgroundNode;
+            XmlNode backgroundNode;
 
             backgroundNode = m_Adapter.GetContainer(CalendarAdapter.LayerType.LAYERROOT);
 
@@ -207,7 +206,7 @@ namespace ApplicationView
         /// <returns>Success or not</returns>
         public bool SetEditorBackground()
         {
-            XNode backgroundNode;
+            XmlNode backgroundNode;
             Rect  rect = new Rect();
 
             backgroundNode = m_Adapter.GetContainer(CalendarAdapter.LayerType.LAYERROOT);
@@ -339,7 +338,7 @@ namespace ApplicationView
         /// </summary>
         private void SetEditorSound()
         {
-            XNode backgroundNode;
+            XmlNode backgroundNode;
 
             backgroundNode = m_Adapter.GetContainer(CalendarAdapter.LayerType.LAYERROOT);
 
@@ -479,7 +478,7 @@ namespace ApplicationView
             XmlAttribute attr;
             XmlNodeList objectList;
 
-            foreach (XNode templateNode in templateList)
+            foreach (XmlNode templateNode in templateList)
             {
                 attr = null;
                 // Only the first object node inside each template is converted. Each template must
@@ -590,7 +589,7 @@ namespace ApplicationView
         /// </summary>
         /// <param name="Node">XML node</param>
         /// <returns>UI element or null</returns>
-        public FrameworkElement CreateElement(XNode Node)
+        public FrameworkElement CreateElement(XmlNode Node)
         {
             // Dispatch is by element name. Scroll container and scroll container 2 build the same
             // element, labels build text, and images build decorations. Unknown names return null,
@@ -648,7 +647,7 @@ namespace ApplicationView
         /// </summary>
         /// <param name="Node">XML Node related to the UI element</param>
         /// <returns>Instance of UI element</returns>
-        protected DecorationElement CreateDecoration(XNode Node)
+        protected DecorationElement CreateDecoration(XmlNode Node)
         {
             DecorationElement ele = null;
 
@@ -669,7 +668,7 @@ namespace ApplicationView
                 if (System.IO.File.Exists(strImageFile))
                 {
                     ele = ElementFactory.CreateDecoration(rect, strImageFile);
-                    ((DecorationElement)ele).SetBackgroundImage(strImageFile);
+                    ele.SetBackgroundImage(strImageFile);
                 }
                 else
                 {
@@ -685,7 +684,7 @@ namespace ApplicationView
                     // non-numeric value.
                     if (GenerationIDString != null)
                     {
-                        nGenerationID = (UInt64) ulong.Parse(GenerationIDString);
+                        nGenerationID = ulong.Parse(GenerationIDString);
 
                     }
 
@@ -725,7 +724,7 @@ namespace ApplicationView
                     {
 
                         ele = ElementFactory.CreateDecoration(rect, strBuffer);
-                        ((DecorationElement)ele).SetBackgroundImage(strBuffer);
+                        ele.SetBackgroundImage(strBuffer);
                     }
                     else
                     {
@@ -742,7 +741,7 @@ namespace ApplicationView
                 {
                     // If conversion fails, the stored path is handed to the factory as it is.
                     ele = ElementFactory.CreateDecoration(rect, strBuffer);
-                    ((DecorationElement)ele).SetBackgroundImage(strBuffer);
+                    ele.SetBackgroundImage(strBuffer);
                 }
             }
 
@@ -757,8 +756,7 @@ namespace ApplicationView
 
             // A default shadow is attached first, so the shadow attributes below and the shadow
             // bindings always find a DropShadowEffect to modify.
-            DropShadowEffect shadoweffect = new DropShadowEffect();
-            ele.Effect = shadoweffect;
+            ele.Effect = new DropShadowEffect();
             // do binding
             ele.SetDocNode(Node);
             // Binding runs before the position and size are set, so with OneWayToSource the values
@@ -874,7 +872,7 @@ namespace ApplicationView
         /// </summary>
         /// <param name="Node">XML node</param>
         /// <returns>scene instance</returns>
-        protected SceneContainer CreateSceneButton(XNode Node)
+        protected SceneContainer CreateSceneButton(XmlNode Node)
         {
             Rect  rect;
             string strBuffer = null;
@@ -980,7 +978,7 @@ namespace ApplicationView
                 string strBuffer2 = m_Adapter.GetElementAttribute(Node, TagDefine.TagAttribute.startFrame);
                 if (strBuffer2 != null)
                 {
-                    nGenerationID = (UInt64) ulong.Parse(strBuffer2);
+                    nGenerationID = ulong.Parse(strBuffer2);
                 }
 
                 IntPtr pCurFrameValue = IntPtr.Zero;
@@ -1076,8 +1074,7 @@ namespace ApplicationView
             // attribute may be read in between.
             ele.Angle = System.Convert.ToDouble(strBuffer);
 
-            DropShadowEffect shadoweffect = new DropShadowEffect();
-            ele.Effect = shadoweffect;
+            ele.Effect = new DropShadowEffect();
             // do binding
             ele.SetDocNode(Node);
             BindSceneData(ref ele, m_Doc.GetDOMTree());
@@ -1171,7 +1168,7 @@ namespace ApplicationView
         /// </summary>
         /// <param name="Node">XML Node</param>
         /// <returns>instance</returns>
-        protected TextElement CreateText(XNode Node)
+        protected TextElement CreateText(XmlNode Node)
         {
             Rect   rcElement = m_Adapter.GetElementRect(Node);
 
@@ -1351,7 +1348,7 @@ namespace ApplicationView
         /// </summary>
         /// <param name="Node">XML node</param>
         /// <returns>UI element</returns>
-        protected GridContainer CreateGrid(XNode Node)
+        protected GridContainer CreateGrid(XmlNode Node)
         {
             Rect     rcElement;
             string   strBuffer = m_Adapter.GetElementAttribute(Node,
@@ -1503,7 +1500,7 @@ namespace ApplicationView
             // remove all old containers
             ele.ClearScene();
 
-            foreach (XNode ChildNode in NodeList)
+            foreach (XmlNode ChildNode in NodeList)
             {
                 /// If it is template node, create it only in design mode.
                 /// 
@@ -1555,7 +1552,7 @@ namespace ApplicationView
         /// </summary>
         /// <param name="node">XML Node</param>
         /// <returns>scene template</returns>
-        protected SceneTemplate CreateGridScene(XNode node)
+        protected SceneTemplate CreateGridScene(XmlNode node)
         {
             // Any node that is not a scene template yields null, so callers must accept a null
             // template.
@@ -1564,10 +1561,10 @@ namespace ApplicationView
                 return null;
             }
 
-            XNode attr = null;
+            XmlNode attr = null;
             SceneTemplate template = new SceneTemplate();
             XmlNodeList children = m_Doc.GetChildNodes(node);
-            foreach (XNode childnode in children)
+            foreach (XmlNode childnode in children)
             {
                 // Children are matched by their type attribute. A child whose type matches none of
                 // these is ignored. If two children share a type, the later one wins.
@@ -1623,17 +1620,17 @@ namespace ApplicationView
         /// </summary>
         /// <param name="Node">XML node</param>
         /// <returns>scroollcontainer element</returns>
-        protected ScrollContainer CreateScrollContainer2(XNode Node)
+        protected ScrollContainer CreateScrollContainer2(XmlNode Node)
         {
             Rect rect = m_Adapter.GetElementRect(Node);
             ScrollContainer ele = ElementFactory.CreateScrollContainer(this, rect);
 
             XmlNodeList categorynodelist = m_Doc.GetChildNodes(Node);
-            FrameworkElement tmpele = null;
+            FrameworkElement childEle = null;
             SceneTemplate template = null;
             System.Xml.XmlNodeList subnodelist = null;
-            string tmpstr = "";
-            foreach (XNode node in categorynodelist)
+            string typeValue = "";
+            foreach (XmlNode node in categorynodelist)
             {
                 /// go through all scrollcategory nodes
                 /// 
@@ -1657,39 +1654,39 @@ namespace ApplicationView
                         ///
                         foreach (XmlNode childnode in nodelist)
                         {
-                            tmpele = null;
-                            tmpstr = "";
-                            tmpele = CreateElement(childnode);
-                            if (tmpele != null)
+                            childEle = null;
+                            typeValue = "";
+                            childEle = CreateElement(childnode);
+                            if (childEle != null)
                             {
                                 /// check type of node
                                 /// 
-                                if (tmpele is SceneContainer)
+                                if (childEle is SceneContainer)
                                 {
-                                    template.m_Scene = tmpele as SceneContainer;
+                                    template.m_Scene = childEle as SceneContainer;
                                 }
-                                else if (tmpele is TextElement && !(tmpele is GraphicTextElement))
+                                else if (childEle is TextElement && !(childEle is GraphicTextElement))
                                 {
-                                    template.m_Text = tmpele as TextElement;
+                                    template.m_Text = childEle as TextElement;
                                 }
                                 else
                                 {
-                                    tmpstr = m_Doc.GetAttribute(childnode, TagDefine.TagAttribute.type.ToString());
-                                    if (TagDefine.TagValue.TITLE_DECORATION.ToString() == tmpstr)
+                                    typeValue = m_Doc.GetAttribute(childnode, TagDefine.TagAttribute.type.ToString());
+                                    if (TagDefine.TagValue.TITLE_DECORATION.ToString() == typeValue)
                                     {
-                                        template.m_TitleDecoration = tmpele as DecorationElement;
+                                        template.m_TitleDecoration = childEle as DecorationElement;
                                     }
-                                    else if (TagDefine.TagValue.TITLE_NUMBER.ToString() == tmpstr)
+                                    else if (TagDefine.TagValue.TITLE_NUMBER.ToString() == typeValue)
                                     {
-                                        template.m_TitleNumber = tmpele as GraphicTextElement;
+                                        template.m_TitleNumber = childEle as GraphicTextElement;
                                     }
-                                    else if (TagDefine.TagValue.PHOTO_DECORATION.ToString() == tmpstr)
+                                    else if (TagDefine.TagValue.PHOTO_DECORATION.ToString() == typeValue)
                                     {
-                                        template.m_PhotoDecoration = tmpele as DecorationElement;
+                                        template.m_PhotoDecoration = childEle as DecorationElement;
                                     }
-                                    else if (TagDefine.TagValue.PHOTO_NUMBER.ToString() == tmpstr)
+                                    else if (TagDefine.TagValue.PHOTO_NUMBER.ToString() == typeValue)
                                     {
-                                        template.m_PhotoNumber = tmpele as GraphicTextElement;
+                                        template.m_PhotoNumber = childEle as GraphicTextElement;
                                     }
                                 }
                             }
@@ -1710,10 +1707,10 @@ namespace ApplicationView
                 // than scroll rows.
                 if (node.Name == TagDefine.TagNode.graphicbutton.ToString())
                 {
-                    tmpele = CreateElement(node);
-                    if (tmpele != null)
+                    childEle = CreateElement(node);
+                    if (childEle != null)
                     {
-                        ele.Children.Add(tmpele);
+                        ele.Children.Add(childEle);
                     }
                 }
             }
@@ -1759,7 +1756,7 @@ namespace ApplicationView
         /// </summary>
         /// <param name="Node">XML node</param>
         /// <returns>graphicText element</returns>
-        protected GraphicTextElement CreateGraphicText(XNode Node)
+        protected GraphicTextElement CreateGraphicText(XmlNode Node)
         {
             Rect   rcElement = m_Adapter.GetElementRect(Node);
             string str = m_Adapter.GetElementAttribute(Node, TagDefine.TagAttribute.font);
@@ -1793,7 +1790,7 @@ namespace ApplicationView
             ele.id = str;
 
             str = m_Adapter.GetElementAttribute(Node, TagDefine.TagAttribute.angle);
-            double strAngle = System.Convert.ToDouble(str);
+            double angle = System.Convert.ToDouble(str);
 
             str = m_Adapter.GetElementAttribute(Node, TagDefine.TagAttribute.type);
             string format= str;
@@ -1808,7 +1805,7 @@ namespace ApplicationView
             ele.SetSize(rcElement.Width, rcElement.Height);
             ele.SetFontInfo(ftInfo);
 
-            ele.SetAngle(strAngle);
+            ele.SetAngle(angle);
 
             str = m_Adapter.GetElementAttribute(Node, TagDefine.TagAttribute.enable);
             if (str != null)
@@ -1902,7 +1899,7 @@ namespace ApplicationView
         /// </summary>
         /// <param name="Container">Container XML node for layer</param>
         /// <returns>UI Layer</returns>
-        protected UILayer CreateLayer(XNode container)
+        protected UILayer CreateLayer(XmlNode container)
         {
             if (container == null)
             {
@@ -1962,7 +1959,7 @@ namespace ApplicationView
             // to AddUIElement.
             for (int nIndex = NodeList.Count - 1; nIndex >= 0; nIndex--)
             {
-                XNode ChildNode = NodeList[nIndex];   
+                XmlNode ChildNode = NodeList[nIndex];   
                 childEle = CreateElement(ChildNode);
                 if (childEle != null)
                 {
@@ -1980,7 +1977,7 @@ namespace ApplicationView
         /// </summary>
         protected void LocalizeText()
         {
-            XNode Container = null;
+            XmlNode Container = null;
 
             // year layer
             Container = m_Adapter.GetContainer(CalendarAdapter.LayerType.YEAR);
@@ -2004,7 +2001,7 @@ namespace ApplicationView
             FindTextForRelpace(Container);
         }
 
-        private void SetResizeFlag(XNode node)
+        private void SetResizeFlag(XmlNode node)
         {
             XmlAttribute attr = null;
 
@@ -2021,7 +2018,7 @@ namespace ApplicationView
 
         }
 
-        private void ResizeText(XNode node)
+        private void ResizeText(XmlNode node)
         {
             // A hidden, transparent 1920x1080 window gives the TextBox a real layout pass.
             // Character rectangles are only valid after layout.
@@ -2111,7 +2108,7 @@ namespace ApplicationView
             wndRender.Close();
         }
 
-        private void FindTextForRelpace(XNode node)
+        private void FindTextForRelpace(XmlNode node)
         {
             XmlAttribute attr = null;
 
@@ -2150,13 +2147,13 @@ namespace ApplicationView
 
             // Recursion covers the whole subtree, so text nested inside grids and scroll
             // containers is localized too.
-            foreach (XNode ChildNode in node.ChildNodes)
+            foreach (XmlNode ChildNode in node.ChildNodes)
             {
                 FindTextForRelpace(ChildNode);
             }
         }
 
-        protected bool LocalizeText(XNode node)
+        protected bool LocalizeText(XmlNode node)
         {
             XmlAttribute attr = null;
 
@@ -2168,7 +2165,7 @@ namespace ApplicationView
                 return false;
             }
 
-            XNode textNode = m_Doc.LoadLocalizationStr(attr.Value);
+            XmlNode textNode = m_Doc.LoadLocalizationStr(attr.Value);
 
             if (textNode == null)
             {
@@ -2183,18 +2180,18 @@ namespace ApplicationView
                 return false;
             }
 
-            XmlAttribute tmp = null;
+            XmlAttribute nodeAttr = null;
 
             attr = textNode.Attributes[TagDefine.TagAttribute.content.ToString()];
             if (attr != null)
             {
                 // Only attributes the node already has are overwritten. A localized value with no
                 // counterpart on the node is dropped.
-                tmp = node.Attributes[TagDefine.TagAttribute.content.ToString()];
+                nodeAttr = node.Attributes[TagDefine.TagAttribute.content.ToString()];
 
-                if (tmp != null)
+                if (nodeAttr != null)
                 {
-                    tmp.Value = attr.Value;
+                    nodeAttr.Value = attr.Value;
                 }
                
             }
@@ -2202,22 +2199,22 @@ namespace ApplicationView
             attr = textNode.Attributes[TagDefine.TagAttribute.font.ToString()];
             if (attr != null)
             {
-                tmp = node.Attributes[TagDefine.TagAttribute.font.ToString()];
+                nodeAttr = node.Attributes[TagDefine.TagAttribute.font.ToString()];
 
-                if (tmp != null)
+                if (nodeAttr != null)
                 {
-                    tmp.Value = attr.Value;
+                    nodeAttr.Value = attr.Value;
                 }
             }
 
             attr = textNode.Attributes[TagDefine.TagAttribute.size.ToString()];
             if (attr != null)
             {
-                tmp = node.Attributes[TagDefine.TagAttribute.size.ToString()];
+                nodeAttr = node.Attributes[TagDefine.TagAttribute.size.ToString()];
 
-                if (tmp != null)
+                if (nodeAttr != null)
                 {
-                    tmp.Value = attr.Value;
+                    nodeAttr.Value = attr.Value;
                 }
             }
 
@@ -2243,7 +2240,7 @@ namespace ApplicationView
 
             foreach (UILayer item in LayerList)
             {
-                ele = (IUIElement)item;
+                ele = item;
                 if (ele != null)
                 {
                     ele.ClearAllBindings();
