@@ -487,7 +487,7 @@ namespace ApplicationDoc
 			XmlNode LayoutNode = GetContainer(LayerType.MONTH);
 			XmlNodeList buttonlist;
 			XmlNode ParentNode;
-			XmlNode NodeList;
+			XmlNode GridNode;
 			XmlNode node;
 			XmlNodeList infos;
 
@@ -504,11 +504,11 @@ namespace ApplicationDoc
 			// Get parent node
 			ParentNode = monthInfos[PageIndex];
 
-			NodeList = m_Doc.SelectSingleNode(LayoutNode, "child::" + AppDocument.s_NameSpace + ":" + TagDefine.TagNode.gridcontainer);
+			GridNode = m_Doc.SelectSingleNode(LayoutNode, "child::" + AppDocument.s_NameSpace + ":" + TagDefine.TagNode.gridcontainer);
 			monthInfos = m_Doc.SelectNodes(ParentNode, "child::" + AppDocument.s_NameSpace + ":" + TagDefine.TagNode.monthInfo);
 
 			// Rebuilds the grid from its template: one cell per month, then numbered day cells.
-			UpdateGridContainer(NodeList, ParentNode, monthInfos);
+			UpdateGridContainer(GridNode, ParentNode, monthInfos);
 
 			// Set the date information
 			UpdateDateTime(LayoutNode, monthInfos[0], LayerType.MONTH);
@@ -563,7 +563,7 @@ namespace ApplicationDoc
 			XmlNode LayoutNode = GetContainer(LayerType.DAY);
 			XmlNodeList buttonlist;
 			XmlNode ParentNode;
-			XmlNode NodeList;
+			XmlNode GridNode;
 			XmlNode node;
 			XmlNodeList infos;
 
@@ -578,10 +578,10 @@ namespace ApplicationDoc
 
 			ParentNode = dayInfos[PageIndex];
 
-			NodeList = m_Doc.SelectSingleNode(LayoutNode, "child::" + AppDocument.s_NameSpace + ":" + TagDefine.TagNode.gridcontainer);
+			GridNode = m_Doc.SelectSingleNode(LayoutNode, "child::" + AppDocument.s_NameSpace + ":" + TagDefine.TagNode.gridcontainer);
 			dayInfos = m_Doc.SelectNodes(ParentNode, "child::" + AppDocument.s_NameSpace + ":" + TagDefine.TagNode.dayInfo);
 
-			UpdateGridContainer(NodeList, ParentNode, dayInfos);
+			UpdateGridContainer(GridNode, ParentNode, dayInfos);
 
 			// Set the date information
 			UpdateDateTime(LayoutNode, ParentNode, LayerType.DAY);
@@ -954,9 +954,9 @@ namespace ApplicationDoc
 				return false;
 			}
 
-			XmlNode Container2 = Container[0];
+			XmlNode TemplateNode = Container[0];
 			// A grid with no TEMPLATE child is left untouched and gives false.
-			if (Container2 == null)
+			if (TemplateNode == null)
 			{
 				return false;
 			}
@@ -969,7 +969,7 @@ namespace ApplicationDoc
 			}
 
 			// reappend the container node
-			GridNode.AppendChild(Container2);
+			GridNode.AppendChild(TemplateNode);
 
 			XmlNode Node = null;
 			XmlAttribute V = null;
@@ -981,7 +981,7 @@ namespace ApplicationDoc
 			{
 				string infoid = info.Attributes[TagDefine.TagAttribute.id.ToString()].Value.ToString();
 				// Cells are clones, so the template keeps its own attributes and IDs.
-				Node = Container2.Clone();
+				Node = TemplateNode.Clone();
 
 				// Removing type keeps clones from matching the TEMPLATE lookup on later rebuilds.
 				m_Doc.RemoveAttribute(Node, TagDefine.TagAttribute.type);
@@ -1086,7 +1086,7 @@ namespace ApplicationDoc
 			}
 
 			// Update the maximum number
-			Container = GetChileNode(Container2, TagDefine.TagNodeType.NUMBER);
+			Container = GetChileNode(TemplateNode, TagDefine.TagNodeType.NUMBER);
 			if (Container == null || Container.Count == 0)
 			{
 				return true;
@@ -1504,8 +1504,7 @@ namespace ApplicationDoc
 		public XmlNode CreateDecorationNode(XmlNode parentNode, TagDefine.TagNode nodeType, string id, Rect rc, string TrackID, long startFrame)
 		{
 			// Don't set media, because it's a resource;
-			string rd = "";
-			XmlNode xNode = CreateDecorationNode(parentNode, nodeType, id, rc, rd);
+			XmlNode xNode = CreateDecorationNode(parentNode, nodeType, id, rc, "");
 
 			XmlAttribute xAttribute = null;
 
@@ -1661,14 +1660,14 @@ namespace ApplicationDoc
 				return 1;
 			}
 
-			XmlNodeList xglist1 = m_Doc.SelectNodes(container, "descendant::" + AppDocument.s_NameSpace + ":" + TagDefine.TagNode.scrollholder);
-			XmlNodeList xglist2 = m_Doc.SelectNodes(xn, "descendant::" + AppDocument.s_NameSpace + ":" + DataName + "/@" + TagDefine.TagAttribute.content);
-			if (xglist1.Count == 0)
+			XmlNodeList holderList = m_Doc.SelectNodes(container, "descendant::" + AppDocument.s_NameSpace + ":" + TagDefine.TagNode.scrollholder);
+			XmlNodeList contentList = m_Doc.SelectNodes(xn, "descendant::" + AppDocument.s_NameSpace + ":" + DataName + "/@" + TagDefine.TagAttribute.content);
+			if (holderList.Count == 0)
 			{
 				return 1;
 			}
 
-			return ((xglist2.Count - 1) / xglist1.Count) + 1;
+			return ((contentList.Count - 1) / holderList.Count) + 1;
 		}
 
 		/// <summary>
@@ -1676,14 +1675,14 @@ namespace ApplicationDoc
 		/// </summary>
 		public int GetGridEditPageNumer(string NodeName, string DataName, XmlNode container)
 		{
-			XmlNodeList xglist1 = m_Doc.SelectNodes("descendant::" + AppDocument.s_NameSpace + ":" + NodeName);
+			XmlNodeList parentList = m_Doc.SelectNodes("descendant::" + AppDocument.s_NameSpace + ":" + NodeName);
 			// SelectNodes gives an empty list, not null, so with no matches this returns 0.
-			if (xglist1 == null)
+			if (parentList == null)
 			{
 				return 1;
 			}
 
-			return xglist1.Count;
+			return parentList.Count;
 		}
 
 		public XmlNode CreateEditApplicationPageNode(int LayerIndex, int PageIndex)
@@ -1971,7 +1970,7 @@ namespace ApplicationDoc
 				i = i / chapterscrollpageNumber;
 
 				chapterpagenum += i;
-				if ((((XmlNode)xn).ChildNodes.Count - (chapterscrollpageNumber * i)) > 0)
+				if ((xn.ChildNodes.Count - (chapterscrollpageNumber * i)) > 0)
 				{
 					chapterpagenum++;
 				}
@@ -2671,14 +2670,14 @@ namespace ApplicationDoc
 				return false;
 			}
 
-			XmlNode Container2 = Container[0];
+			XmlNode TemplateNode = Container[0];
 			XmlNode Node = null;
 
             int j = 0;
             foreach (XmlNode info in InfoList)
 			{
 				string infoid = info.Attributes[TagDefine.TagAttribute.id.ToString()].Value.ToString();
-				Node = Container2.Clone();
+				Node = TemplateNode.Clone();
 
 				// Set the id of nodes.
 				GenerateIDNumber(Node, "_", ++j);
@@ -2694,7 +2693,7 @@ namespace ApplicationDoc
 			}
 
 			// Update the maximum number
-			Container = GetChileNode(Container2, TagDefine.TagNodeType.NUMBER);
+			Container = GetChileNode(TemplateNode, TagDefine.TagNodeType.NUMBER);
 			if (Container == null || Container.Count == 0)
 			{
 				return true;
@@ -2788,10 +2787,10 @@ namespace ApplicationDoc
 
 			// Get parent node
 			XmlNode ParentNode = monthInfos[PageIndex];
-			XmlNode NodeList = m_Doc.SelectSingleNode(LayoutNode, "child::" + AppDocument.s_NameSpace + ":" + TagDefine.TagNode.gridcontainer);
+			XmlNode GridNode = m_Doc.SelectSingleNode(LayoutNode, "child::" + AppDocument.s_NameSpace + ":" + TagDefine.TagNode.gridcontainer);
 			monthInfos = m_Doc.SelectNodes(ParentNode, "child::" + AppDocument.s_NameSpace + ":" + TagDefine.TagNode.monthInfo);
 
-			UpdateGridContainerNavigationToPageNode(NodeList, ParentNode, monthInfos);
+			UpdateGridContainerNavigationToPageNode(GridNode, ParentNode, monthInfos);
 			return LayoutNode;
 		}
 
@@ -2807,10 +2806,10 @@ namespace ApplicationDoc
 
 			// Get parent node
 			XmlNode ParentNode = monthInfos[PageIndex];
-			XmlNode NodeList = m_Doc.SelectSingleNode(LayoutNode, "child::" + AppDocument.s_NameSpace + ":" + TagDefine.TagNode.gridcontainer);
+			XmlNode GridNode = m_Doc.SelectSingleNode(LayoutNode, "child::" + AppDocument.s_NameSpace + ":" + TagDefine.TagNode.gridcontainer);
 			monthInfos = m_Doc.SelectNodes(ParentNode, "child::" + AppDocument.s_NameSpace + ":" + TagDefine.TagNode.dayInfo);
 
-			UpdateGridContainerNavigationToPageNode(NodeList, ParentNode, monthInfos);
+			UpdateGridContainerNavigationToPageNode(GridNode, ParentNode, monthInfos);
 			return LayoutNode;
 		}
 

@@ -53,27 +53,27 @@ namespace ApplicationView
 
             m_adornedElement = adornedElement;
 
-            ModifyPolicy SP = ModifyPolicy.Instance;
+            ModifyPolicy policy = ModifyPolicy.Instance;
 
-            if (SP.CheckPolicy(element.GetTagNode(), ModifyPolicy.ModifyAttribute.AT_Size))
+            if (policy.CheckPolicy(element.GetTagNode(), ModifyPolicy.ModifyAttribute.AT_Size))
             {
                 CanResize = true;
             }
-            if (SP.CheckPolicy(element.GetTagNode(), ModifyPolicy.ModifyAttribute.AT_Angle))
+            if (policy.CheckPolicy(element.GetTagNode(), ModifyPolicy.ModifyAttribute.AT_Angle))
             {
                 CanRotate = true;
             }
-            if (SP.CheckPolicy(element.GetTagNode(), ModifyPolicy.ModifyAttribute.AT_Move))
+            if (policy.CheckPolicy(element.GetTagNode(), ModifyPolicy.ModifyAttribute.AT_Move))
             {
                 CanMove = true;
             }
 
-            if (SP.CheckPolicy(element.GetTagNode(), ModifyPolicy.ModifyAttribute.AT_Font))
+            if (policy.CheckPolicy(element.GetTagNode(), ModifyPolicy.ModifyAttribute.AT_Font))
             {
                 CanEditText = true;
             }
 
-            if (SP.CheckPolicy(element.GetTagNode(), ModifyPolicy.ModifyAttribute.AT_TextBar))
+            if (policy.CheckPolicy(element.GetTagNode(), ModifyPolicy.ModifyAttribute.AT_TextBar))
             {
                 CanShowTextBar = true;
             }
@@ -832,14 +832,14 @@ namespace ApplicationView
 
         public void MoveElement(FrameworkElement fel, double x, double y)
         {
-            double toplocation = Canvas.GetLeft(fel);
-            double bottomlocation = Canvas.GetTop(fel);
+            double leftLocation = Canvas.GetLeft(fel);
+            double topLocation = Canvas.GetTop(fel);
             // An unset Canvas.Left or Canvas.Top is NaN, and NaN plus an offset stays NaN, so an
             // unset value counts as 0 before the offset is added.
-            toplocation = (double.IsNaN(toplocation) == true) ? 0 : toplocation;
-            bottomlocation = (double.IsNaN(bottomlocation) == true) ? 0 : bottomlocation;
-            Canvas.SetLeft(fel, toplocation + x);
-            Canvas.SetTop(fel, bottomlocation + y);
+            leftLocation = (double.IsNaN(leftLocation) == true) ? 0 : leftLocation;
+            topLocation = (double.IsNaN(topLocation) == true) ? 0 : topLocation;
+            Canvas.SetLeft(fel, leftLocation + x);
+            Canvas.SetTop(fel, topLocation + y);
             IUIElement element = fel as IUIElement;
             if (element != null)
             {

@@ -164,12 +164,12 @@ namespace ApplicationView
         {
             if (brush != null)
             {
-                m_Brush = (Brush)null;
+                m_Brush = null;
                 m_Brush = brush; 
             }
             if (pen != null)
             {
-                m_Pen = (Pen)null;
+                m_Pen = null;
                 m_Pen = pen;
             }
             if (focusPen != null)

@@ -332,7 +332,7 @@ namespace ApplicationView
 
             // Example: width 101 at 24 bpp is 303 bytes, and 303 + 3 = 306 rounds down to a
             // multiple of 4, giving 304.
-            int rowBytes = (int)((int)(rc.Width * nFormat.BitsPerPixel / 8D + 3D) & ~0x3);
+            int rowBytes = (int)(rc.Width * nFormat.BitsPerPixel / 8D + 3D) & ~0x3;
             int arraySize = (int)rc.Height * rowBytes;
             if (pBuffer == IntPtr.Zero) return null;
             BitmapSource source = BitmapSource.Create((int)rc.Width, (int)rc.Height, 96, 96, 

@@ -241,7 +241,7 @@ namespace ApplicationView
         public override FrameworkElement Clone()
         {
             SceneContainer st = new SceneContainer();
-            FrameworkElement target = st as FrameworkElement;
+            FrameworkElement target = st;
             if (!CopyData(ref target))
             {
                 // A failed copy yields null, not a partly copied element.

@@ -101,11 +101,11 @@ namespace ApplicationView
                 System.Reflection.FieldInfo MaxFontSizeInfo = TextToolInitSettingType.GetField("nMaxFontSize");
                 // The values are boxed as int because FieldInfo.SetValue needs a value of the
                 // field's own type. The toolbar gets an allowed size range of 8 to 200.
-                object MaxFontSize = (int)200;
+                object MaxFontSize = 200;
                 MaxFontSizeInfo.SetValue(InitSetting, MaxFontSize);
 
                 System.Reflection.FieldInfo MinFontSizeInfo = TextToolInitSettingType.GetField("nMinFontSize");
-                object MinFontSize = (int)8;
+                object MinFontSize = 8;
                 MinFontSizeInfo.SetValue(InitSetting, MinFontSize);
 
                 object[] args = { InitSetting };
