@@ -30,12 +30,12 @@ namespace VideoEditingSDKLib
       /// </summary>
       private void Init()
       {
-         IConnectionPoint tmp;
+         IConnectionPoint connectionPoint;
          // The 16 bytes are the interface ID of the outgoing event interface. The byte-array Guid
          // constructor requires exactly 16 bytes.
          Guid eventsGuid = new Guid(new byte[] { 53, 9, 82, 243, 137, 129, 157, 74, 173, 80, 139, 95, 58, 66, 115, 136 });
-         m_ConnectionPointContainer.FindConnectionPoint(ref eventsGuid, out tmp);
-         m_ConnectionPoint = tmp;
+         m_ConnectionPointContainer.FindConnectionPoint(ref eventsGuid, out connectionPoint);
+         m_ConnectionPoint = connectionPoint;
          m_aEventSinkHelpers = new ArrayList();
       }
 
@@ -176,10 +176,10 @@ namespace VideoEditingSDKLib
       /// </summary>
       private void Init()
       {
-         IConnectionPoint tmp;
+         IConnectionPoint connectionPoint;
          Guid eventsGuid = new Guid(new byte[] { 233, 108, 197, 128, 173, 103, 237, 71, 184, 222, 83, 177, 93, 88, 48, 107 });
-         m_ConnectionPointContainer.FindConnectionPoint(ref eventsGuid, out tmp);
-         m_ConnectionPoint = tmp;
+         m_ConnectionPointContainer.FindConnectionPoint(ref eventsGuid, out connectionPoint);
+         m_ConnectionPoint = connectionPoint;
          m_aEventSinkHelpers = new ArrayList();
       }
 
@@ -207,10 +207,10 @@ namespace VideoEditingSDKLib
 
       private void Init()
       {
-         IConnectionPoint tmp;
+         IConnectionPoint connectionPoint;
          Guid eventsGuid = new Guid(new byte[] { 220, 167, 246, 247, 196, 238, 124, 77, 136, 88, 242, 251, 234, 141, 63, 91 });
-         m_ConnectionPointContainer.FindConnectionPoint(ref eventsGuid, out tmp);
-         m_ConnectionPoint = tmp;
+         m_ConnectionPointContainer.FindConnectionPoint(ref eventsGuid, out connectionPoint);
+         m_ConnectionPoint = connectionPoint;
          m_aEventSinkHelpers = new ArrayList();
       }
 
@@ -326,10 +326,10 @@ namespace VideoEditingSDKLib
 
       private void Init()
       {
-         IConnectionPoint tmp;
+         IConnectionPoint connectionPoint;
          Guid eventsGuid = new Guid(new byte[] { 173, 58, 0, 225, 76, 200, 104, 76, 130, 113, 181, 128, 198, 224, 38, 206 });
-         m_ConnectionPointContainer.FindConnectionPoint(ref eventsGuid, out tmp);
-         m_ConnectionPoint = tmp;
+         m_ConnectionPointContainer.FindConnectionPoint(ref eventsGuid, out connectionPoint);
+         m_ConnectionPoint = connectionPoint;
          m_aEventSinkHelpers = new ArrayList();
       }
 
@@ -357,10 +357,10 @@ namespace VideoEditingSDKLib
 
       private void Init()
       {
-         IConnectionPoint tmp;
+         IConnectionPoint connectionPoint;
          Guid eventsGuid = new Guid(new byte[] { 241, 221, 11, 237, 94, 157, 141, 64, 154, 142, 254, 243, 50, 223, 114, 84 });
-         m_ConnectionPointContainer.FindConnectionPoint(ref eventsGuid, out tmp);
-         m_ConnectionPoint = tmp;
+         m_ConnectionPointContainer.FindConnectionPoint(ref eventsGuid, out connectionPoint);
+         m_ConnectionPoint = connectionPoint;
          m_aEventSinkHelpers = new ArrayList();
       }
 
@@ -388,10 +388,10 @@ namespace VideoEditingSDKLib
 
       private void Init()
       {
-         IConnectionPoint tmp;
+         IConnectionPoint connectionPoint;
          Guid eventsGuid = new Guid(new byte[] { 119, 124, 110, 74, 222, 121, 214, 77, 138, 17, 32, 134, 208, 112, 127, 154 });
-         m_ConnectionPointContainer.FindConnectionPoint(ref eventsGuid, out tmp);
-         m_ConnectionPoint = tmp;
+         m_ConnectionPointContainer.FindConnectionPoint(ref eventsGuid, out connectionPoint);
+         m_ConnectionPoint = connectionPoint;
          m_aEventSinkHelpers = new ArrayList();
       }
 
@@ -507,10 +507,10 @@ namespace VideoEditingSDKLib
 
       private void Init()
       {
-         IConnectionPoint tmp;
+         IConnectionPoint connectionPoint;
          Guid eventsGuid = new Guid(new byte[] { 95, 131, 65, 172, 99, 111, 1, 75, 188, 62, 176, 45, 221, 146, 69, 127 });
-         m_ConnectionPointContainer.FindConnectionPoint(ref eventsGuid, out tmp);
-         m_ConnectionPoint = tmp;
+         m_ConnectionPointContainer.FindConnectionPoint(ref eventsGuid, out connectionPoint);
+         m_ConnectionPoint = connectionPoint;
          m_aEventSinkHelpers = new ArrayList();
       }
 
@@ -538,10 +538,10 @@ namespace VideoEditingSDKLib
 
       private void Init()
       {
-         IConnectionPoint tmp;
+         IConnectionPoint connectionPoint;
          Guid eventsGuid = new Guid(new byte[] { 76, 100, 147, 3, 186, 193, 224, 69, 161, 102, 58, 90, 202, 169, 144, 61 });
-         m_ConnectionPointContainer.FindConnectionPoint(ref eventsGuid, out tmp);
-         m_ConnectionPoint = tmp;
+         m_ConnectionPointContainer.FindConnectionPoint(ref eventsGuid, out connectionPoint);
+         m_ConnectionPoint = connectionPoint;
          m_aEventSinkHelpers = new ArrayList();
       }
 
@@ -569,10 +569,10 @@ namespace VideoEditingSDKLib
 
       private void Init()
       {
-         IConnectionPoint tmp;
+         IConnectionPoint connectionPoint;
          Guid eventsGuid = new Guid(new byte[] { 43, 139, 106, 177, 143, 254, 107, 72, 137, 72, 118, 250, 220, 239, 146, 120 });
-         m_ConnectionPointContainer.FindConnectionPoint(ref eventsGuid, out tmp);
-         m_ConnectionPoint = tmp;
+         m_ConnectionPointContainer.FindConnectionPoint(ref eventsGuid, out connectionPoint);
+         m_ConnectionPoint = connectionPoint;
          m_aEventSinkHelpers = new ArrayList();
       }
 

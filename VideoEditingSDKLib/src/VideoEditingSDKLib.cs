@@ -29,13 +29,13 @@ namespace VideoEditingSDKLib
 		/// Called by the native engine through the COM event interface during movie rendering. The
 		/// three values are passed through unchanged to the managed handler.
 		/// </summary>
-		public void MakeMovieNotify(VE_MM_Notify a, uint b, uint c)
+		public void MakeMovieNotify(VE_MM_Notify notify, uint val1, uint val2)
 		{
 			// With no handler attached the call does nothing and returns normally, so the native
 			// side never sees a failure for an unheard notification.
 			if (m_MakeMovieNotifyDelegate != null)
 			{
-				m_MakeMovieNotifyDelegate(a, b, c);
+				m_MakeMovieNotifyDelegate(notify, val1, val2);
 				return;
 			}
 		}

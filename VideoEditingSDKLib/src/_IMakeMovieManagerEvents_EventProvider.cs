@@ -44,7 +44,7 @@ namespace VideoEditingSDKLib
                     241,
                     203});
             this.m_ConnectionPointContainer.FindConnectionPoint(ref IID_Dispatch, out pCP);
-            this.m_ConnectionPoint = ((System.Runtime.InteropServices.ComTypes.IConnectionPoint)(pCP));
+            this.m_ConnectionPoint = pCP;
             this.m_aEventSinkHelpers = new ArrayList();
         }
         

@@ -48,7 +48,7 @@ namespace VideoEditingSDKLib
                     167,
                     213});
             this.m_ConnectionPointContainer.FindConnectionPoint(ref IID_Dispatch, out pCP);
-            this.m_ConnectionPoint = ((System.Runtime.InteropServices.ComTypes.IConnectionPoint)(pCP));
+            this.m_ConnectionPoint = pCP;
             // A fresh list is needed here because removing the last handler sets the list to null
             // along with the connection point.
             this.m_aEventSinkHelpers = new ArrayList();
