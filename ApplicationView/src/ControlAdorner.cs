@@ -959,7 +959,7 @@ namespace ApplicationView
         {
             if (cornerThumb == null)
             {
-                cornerThumb = cornerThumb = new Thumb();
+                cornerThumb = new Thumb();
                 visualChildren.Add(cornerThumb);
                 AddLogicalChild(cornerThumb);
             }

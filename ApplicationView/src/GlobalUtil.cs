@@ -21,7 +21,6 @@ namespace ApplicationView
         public static Window renderWindow = null;
         static Canvas renderCanvas = null;
         static Dictionary<TrackFrame, BitmapSize> TrackIDMap = new Dictionary<TrackFrame, BitmapSize>();
-        static int test = 0;
         static Dictionary<string, TrackIDStartPos> TrackIDPath = new Dictionary<string, TrackIDStartPos>();
         struct BitmapSize
         {
