@@ -156,12 +156,20 @@ namespace ApplicationView
         #region virutal funcion implementation
         public void SetFrameVisual(DecorationDrawObject drawbase)
         {
+            if (m_DrawFrame != null && m_DrawFrame != drawbase)
+            {
+                RemoveDrawVisual(m_DrawFrame);
+            }
             m_DrawFrame = drawbase;
             SortDrawZOrder();
         }
 
         public void SetBodyVisual(DecorationDrawObject drawbase)
         {
+            if (m_DrawBody != null && m_DrawBody != drawbase)
+            {
+                RemoveDrawVisual(m_DrawBody);
+            }
             m_DrawBody = drawbase;
             SortDrawZOrder();
         }
@@ -272,18 +280,10 @@ namespace ApplicationView
             }
             if (m_DrawFrame != null)
             {
-                if (st.m_DrawFrame != null)
-                {
-                    st.RemoveDrawVisual(st.m_DrawFrame);
-                }
                 st.SetFrameVisual(m_DrawFrame.Clone() as DecorationDrawObject);
             }
             if (m_DrawBody != null)
             {
-                if (st.m_DrawBody != null)
-                {
-                    st.RemoveDrawVisual(st.m_DrawBody);
-                }
                 st.SetBodyVisual(m_DrawBody.Clone() as DecorationDrawObject);
             }
             return true;
