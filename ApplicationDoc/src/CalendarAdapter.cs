@@ -289,18 +289,17 @@ namespace ApplicationDoc
 			NodeList = null;
 			YearList = null;
 
-			// Texts are paired with the content attribute of each yearInfo. A yearInfo with no
-			// content drops out of this list, which shifts later years, while the bound below
-			// still uses the full year count.
+			// Texts are paired with the content attribute of each yearInfo; a yearInfo with no
+			// content gets an empty text and keeps its place.
 			NodeList = GetChileNode(LayoutNode, TagDefine.TagNodeType.TEXT);
-			YearList = m_Doc.SelectNodes(YearInfos, "descendant::" + AppDocument.s_NameSpace + ":" + TagDefine.TagNode.yearInfo + "/@" + TagDefine.TagAttribute.content);
+			YearList = m_Doc.SelectNodes(YearInfos, "descendant::" + AppDocument.s_NameSpace + ":" + TagDefine.TagNode.yearInfo);
 
 			i = PageIndex * NodeList.Count;
 			for (int j = 0; j < NodeList.Count; ++j)
 			{
 				if (i < YearNumber)
 				{
-					NodeList[j].Attributes[TagDefine.TagAttribute.content.ToString()].Value = YearList[i].Value;
+					NodeList[j].Attributes[TagDefine.TagAttribute.content.ToString()].Value = GetElementAttribute(YearList[i], TagDefine.TagAttribute.content);
 					NodeList[j].Attributes[TagDefine.TagAttribute.enable.ToString()].Value = "true";
 					NodeList[j].Attributes[TagDefine.TagAttribute.visibility.ToString()].Value = "true";
 				}
@@ -674,8 +673,9 @@ namespace ApplicationDoc
 					ParentNode = dayInfos[i];
 					int startPage = PageIndex - allNumber;
 					// XPath position() starts at 1, so page startPage selects items startPage*n+1
-					// through (startPage+1)*n; with n=6, page 1 gets items 7 to 12.
-					NodeList = m_Doc.SelectNodes(ParentNode, "child::" + AppDocument.s_NameSpace + ":" + TagDefine.TagNode.contentInfo + "[position()>" + startPage * informationNumber + " and position()<=" + ((startPage + 1) * informationNumber) + "]");
+					// through (startPage+1)*n; with n=6, page 1 gets items 7 to 12. They are taken
+					// from a copy of the day, so the rebasing below leaves the stored indexes alone.
+					NodeList = m_Doc.SelectNodes(ParentNode.Clone(), "child::" + AppDocument.s_NameSpace + ":" + TagDefine.TagNode.contentInfo + "[position()>" + startPage * informationNumber + " and position()<=" + ((startPage + 1) * informationNumber) + "]");
 
 					// Index rebasing runs only from the second page of a day on; the first page
 					// keeps its stored indexes.
@@ -696,8 +696,6 @@ namespace ApplicationDoc
 							break;
 						}
 
-						// The new index is written back into the source data, so building the same
-						// page twice subtracts the offset again.
 						offset -= startPage * informationNumber;
 						XA.Value = offset.ToString();
 					}
@@ -877,7 +875,7 @@ namespace ApplicationDoc
 						// Update the title node
 						if (titleCreateTime.Count > 0)
 						{
-							createTime[j].Attributes[TagDefine.TagAttribute.content.ToString()].Value = titleCreateTime[chapterIndex].Value;
+							createTime[j].Attributes[TagDefine.TagAttribute.content.ToString()].Value = GetElementAttribute(chapterForPresentTitle[chapterIndex], TagDefine.TagAttribute.content) ?? "Chapter";
 						}
 						else
 						{
@@ -1661,7 +1659,7 @@ namespace ApplicationDoc
 			}
 
 			XmlNodeList holderList = m_Doc.SelectNodes(container, "descendant::" + AppDocument.s_NameSpace + ":" + TagDefine.TagNode.scrollholder);
-			XmlNodeList contentList = m_Doc.SelectNodes(xn, "descendant::" + AppDocument.s_NameSpace + ":" + DataName + "/@" + TagDefine.TagAttribute.content);
+			XmlNodeList contentList = m_Doc.SelectNodes(xn, "descendant::" + AppDocument.s_NameSpace + ":" + DataName);
 			if (holderList.Count == 0)
 			{
 				return 1;
@@ -2266,10 +2264,12 @@ namespace ApplicationDoc
 						}
 					}
 
-					// This runs even when the chapter has no id, in which case the previous id is
-					// used again and Add throws on the duplicate key.
-					AddToNavigationToList(id, scrollListForChapterContainer[scrollIndex++]);
-					if (scrollIndex >= scrollNumber)
+					// A chapter with no id records nothing, but still takes its holder.
+					if (IDAttr != null)
+					{
+						AddToNavigationToList(id, scrollListForChapterContainer[scrollIndex]);
+					}
+					if (++scrollIndex >= scrollNumber)
 					{
 						scrollIndex = 0;
 					}
@@ -2659,8 +2659,8 @@ namespace ApplicationDoc
 		}
 
 		/// <summary>
-		/// The navigation version of the grid builder: it appends cells without clearing the grid
-		/// or shifting indexes.
+		/// The navigation version of the grid builder: like it, it clears the grid down to the
+		/// template before appending cells, but it shifts no indexes.
 		/// </summary>
 		protected bool UpdateGridContainerNavigationToPageNode(XmlNode GridNode, XmlNode ParentInfo, XmlNodeList InfoList)
 		{
@@ -2672,6 +2672,16 @@ namespace ApplicationDoc
 
 			XmlNode TemplateNode = Container[0];
 			XmlNode Node = null;
+
+			// Remove current all elements.
+			Container = m_Doc.GetChildNodes(GridNode);
+			foreach (XmlNode child in Container)
+			{
+				GridNode.RemoveChild(child);
+			}
+
+			// reappend the container node
+			GridNode.AppendChild(TemplateNode);
 
             int j = 0;
             foreach (XmlNode info in InfoList)
