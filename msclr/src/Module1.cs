@@ -400,9 +400,15 @@ internal partial class Module1
     internal static unsafe bool ReloadBackground2(CAppDocEditorCtrl* p)
     {
         bool bStatus = true;
-        // The editor is dereferenced without the null check that the other editor wrappers make,
-        // so callers must make sure an editor is attached first.
-        bStatus = GetEditor((msclr.an*)((byte*)p + 12)).ReloadBackground();
+        if (IsEditorNull((msclr.an*)((byte*)p + 12)))
+        {
+            bStatus = false;
+        }
+        else
+        {
+            bStatus = GetEditor((msclr.an*)((byte*)p + 12)).ReloadBackground();
+        }
+
         bool result = bStatus;
         return result;
     }
