@@ -289,14 +289,15 @@ namespace ApplicationView
         }
 
         /// <summary>
-        /// The copy's layout grid is taken from the current, possibly scaled grid, not from the
-        /// original layout.
+        /// The copy takes the current, possibly scaled grid, and keeps the original layout grid as
+        /// the base that SetSize scales from.
         /// </summary>
         public override DrawingBase Clone()
         {
             GridInfo gInfo = m_GridInfo.Clone();
 
             GridDrawObject newObj = new GridDrawObject(m_Brush, m_Pen, gInfo);
+            newObj.m_LayoutGridInfo = m_LayoutGridInfo.Clone();
             newObj.m_layoutRC = new Rect(m_layoutRC.Location, m_layoutRC.Size);
             // The picture is cloned after the constructor; the copy is not redrawn here.
             newObj.m_ImageSource = m_ImageSource != null ? m_ImageSource.Clone() : null;
