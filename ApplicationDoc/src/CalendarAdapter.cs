@@ -2824,8 +2824,8 @@ namespace ApplicationDoc
 		}
 
 		/// <summary>
-		/// Uses the same page rule as CreateContentEditPage but leaves the stored indexes
-		/// unchanged.
+		/// Uses the same page rule as CreateContentEditPage but does not rebase the cells'
+		/// indexes.
 		/// </summary>
 		public XmlNode CreateContentNavigationToPage(int PageIndex)
 		{
