@@ -12,7 +12,7 @@ public class AppDocumentTests
         "<layout xmlns=\"urn:test:layout\"><container id=\"YearPageLayout\">" +
         "<decoration id=\"d1\" x=\"4\"/><decoration id=\"d2\" x=\"8\"/></container></layout>";
 
-    static AppDocument LoadFromNativeMemory(string xml)
+    internal static AppDocument LoadFromNativeMemory(string xml)
     {
         byte[] bytes = Encoding.UTF8.GetBytes(xml);
         IntPtr hMem = Marshal.AllocHGlobal(bytes.Length);

@@ -1,6 +1,4 @@
 using System.Collections.Generic;
-using System.Runtime.InteropServices;
-using System.Text;
 using System.Xml;
 using ApplicationDoc;
 using Xunit;
@@ -31,16 +29,7 @@ public class CalendarAdapterTests
 
     static AppDocument Load()
     {
-        byte[] bytes = Encoding.UTF8.GetBytes(Layout);
-        System.IntPtr hMem = Marshal.AllocHGlobal(bytes.Length);
-        try
-        {
-            Marshal.Copy(bytes, 0, hMem, bytes.Length);
-            var doc = new AppDocument();
-            Assert.True(doc.LoadProject(hMem, bytes.Length));
-            return doc;
-        }
-        finally { Marshal.FreeHGlobal(hMem); }
+        return AppDocumentTests.LoadFromNativeMemory(Layout);
     }
 
     static XmlNodeList Select(AppDocument doc, XmlNode context, string path)
