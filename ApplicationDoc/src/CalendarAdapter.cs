@@ -832,7 +832,6 @@ namespace ApplicationDoc
 
 				XmlNodeList createTime = GetChileNode(LayoutNode, TagDefine.TagNodeType.TEXT);
 
-				XmlNodeList titleCreateTime = m_Doc.SelectNodes(titleForPresent, "descendant::" + AppDocument.s_NameSpace + ":" + TagDefine.TagNode.chapterInfo + "/@" + TagDefine.TagAttribute.content);
 				XmlNodeList chapterForPresentTitle = m_Doc.SelectNodes(titleForPresent, "descendant::" + AppDocument.s_NameSpace + ":" + TagDefine.TagNode.chapterInfo);
 				XmlNodeList holderNode = m_Doc.SelectNodes(LayoutNode, "descendant::" + AppDocument.s_NameSpace + ":" + TagDefine.TagNode.scrollholder);
 
@@ -873,9 +872,10 @@ namespace ApplicationDoc
 						}
 
 						// Update the title node
-						if (titleCreateTime.Count > 0)
+						string chapterCreateTime = GetElementAttribute(chapterForPresentTitle[chapterIndex], TagDefine.TagAttribute.content);
+						if (chapterCreateTime != null)
 						{
-							createTime[j].Attributes[TagDefine.TagAttribute.content.ToString()].Value = GetElementAttribute(chapterForPresentTitle[chapterIndex], TagDefine.TagAttribute.content) ?? "Chapter";
+							createTime[j].Attributes[TagDefine.TagAttribute.content.ToString()].Value = chapterCreateTime;
 						}
 						else
 						{
