@@ -1659,13 +1659,13 @@ namespace ApplicationDoc
 			}
 
 			XmlNodeList holderList = m_Doc.SelectNodes(container, "descendant::" + AppDocument.s_NameSpace + ":" + TagDefine.TagNode.scrollholder);
-			XmlNodeList contentList = m_Doc.SelectNodes(xn, "descendant::" + AppDocument.s_NameSpace + ":" + DataName);
+			XmlNodeList dataList = m_Doc.SelectNodes(xn, "descendant::" + AppDocument.s_NameSpace + ":" + DataName);
 			if (holderList.Count == 0)
 			{
 				return 1;
 			}
 
-			return ((contentList.Count - 1) / holderList.Count) + 1;
+			return ((dataList.Count - 1) / holderList.Count) + 1;
 		}
 
 		/// <summary>
